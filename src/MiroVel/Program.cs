@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using info.valdarix.Common.api;
+using info.valdarix.Common.data;
+using info.valdarix.Common.db;
+using info.valdarix.Common.ext;
+using info.valdarix.Common.UI;
+using info.valdarix.MiroVel.data;
+using info.valdarix.MiroVel.api;
+
+namespace info.valdarix.MiroVel
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+
+            LogUtil.Trace("Main start", true);
+
+            try
+            {
+                // コンフィグ情報読み込み
+                MiroVelConfig.InitConfig();
+
+                // Any value other than exactly "English", including empty or null, selects
+                // Japanese.
+                if (GarlariaConfig.Lang == "English")
+                {
+                    GarlariaConst.Lang = "English";
+                }
+                else
+                {
+                    GarlariaConst.Lang = "Japanese";
+                }
+
+                MiroVel sak = new MiroVel();
+
+                string[] comArgs = System.Environment.GetCommandLineArgs();
+                List<string> Args = new List<string>();
+                // Index 0 is the program path. "debug" in any case turns on IsDebug for this run,
+                // and every other argument is passed through in order.
+                for (int i = 1; i < comArgs.Length; i++)
+                {
+                    LogUtil.Debug(comArgs[i], true);
+                    if (comArgs[i].ToUpper() == "DEBUG")
+                    {
+                        // This changes the in-memory setting only; it is not written to the file
+                        // unless a later save occurs.
+                        GarlariaConfig.IsDebug = true;
+                    }
+                    else
+                    {
+                        Args.Add(comArgs[i]);
+                    }
+                }
+                sak.Args = Args;
+
+                // Must be called before the first window is created, so it runs before MainHost is
+                // constructed.
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+
+                MainHost hst = new MainHost();
+                hst.Init(sak);
+                
+                sak.CreateMenu(GarlariaConfig.Lang);
+                sak.SetTopMenuItems();
+
+                Application.Run(hst);
+            }
+            catch (Exception ex)
+            {
+                // Any exception during startup or the run is logged and written to the log file,
+                // and the process then exits normally.
+                LogUtil.Error(ex.Message, true);
+                LogUtil.Error(ex.StackTrace, true);
+                LogUtil.CreateLogFile();
+            }
+            finally
+            {
+                LogUtil.Trace("Main end", true);
+            }
+
+        }
+
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+
+namespace info.valdarix.MiroVel.data
+{
+    /// <summary>アプリケーション設定</summary>
+    public class MiroVelConfig
+    {
+        /// <summary>
+        /// A relative path, resolved against the current working directory rather than the
+        /// executable's folder.
+        /// </summary>
+        private const string _CONFIG_NAME = "MiroVel.config";
+
+        public static string InitConfig()
+        {
+            // Returns null on success, or a formatted message when the check fails; in that case
+            // the defaults stay in effect.
+            string errMsg = null;
+            
+            // Must run before the read, because CopyLoadSettingData copies only keys that appear
+            // in orderList, and the defaults must already be present to be overwritten.
+            SetConfigOrder();
+            if (File.Exists(_CONFIG_NAME))
+            {
+                info.valdarix.Common.data.GarlariaConfig.Instance().ReadConfig(_CONFIG_NAME);
+                errMsg = CheckConfig();
+
+                if (errMsg == null)
+                {
+                    info.valdarix.Common.data.GarlariaConfig.Instance().CopyLoadSettingData();
+                }
+                else
+                {
+                    errMsg = string.Format(info.valdarix.Common.data.GarlariaConst.MESSAGE.E0020, errMsg);
+                    Console.WriteLine(errMsg);
+                }
+            }
+            else
+            {
+                // Saved is still false at this point, so WriteConfig returns without creating the
+                // file.
+                info.valdarix.Common.data.GarlariaConfig.Instance().WriteConfig(_CONFIG_NAME);
+            }
+            return errMsg;
+        }
+
+        /// <summary>設定ファイルを保存する</summary>
+        public static void SaveConfig(bool isSave)
+        {
+            // Passing false skips the write entirely.
+            info.valdarix.Common.data.GarlariaConfig.Instance().Saved = isSave;
+            info.valdarix.Common.data.GarlariaConfig.Instance().WriteConfig(_CONFIG_NAME);
+        }
+
+
+        private static void SetConfigOrder()
+        {
+
+            // Defaults used when the file is absent or does not hold these keys. Only Lang has an
+            // order entry, so the other three are never read from or written to the file.
+            info.valdarix.Common.data.GarlariaConfig.Instance().settings.Add(new info.valdarix.Common.data.SettingData("TopPageUrl", "MiroVel/tooltop.shtml"));
+            info.valdarix.Common.data.GarlariaConfig.Instance().settings.Add(new info.valdarix.Common.data.SettingData("IsDebug", "False"));
+            info.valdarix.Common.data.GarlariaConfig.Instance().settings.Add(new info.valdarix.Common.data.SettingData("TopPageDispFlg", "True"));
+            info.valdarix.Common.data.GarlariaConfig.Instance().settings.Add(new info.valdarix.Common.data.SettingData("Lang", ""));
+            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
+                new info.valdarix.Common.data.SettingOrder(73, "Lang", 2, 0));
+
+            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
+                new info.valdarix.Common.data.SettingOrder(74, "BackupSrcDir", 3, 10));
+            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
+                new info.valdarix.Common.data.SettingOrder(75, "BackupDestDir", 3, 10));
+            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
+                new info.valdarix.Common.data.SettingOrder(76, "BackupName", 3, 10));
+            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
+                new info.valdarix.Common.data.SettingOrder(77, "RestoreSrcDir", 3, 10));
+            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
+                new info.valdarix.Common.data.SettingOrder(78, "RestoreDestDir", 3, 10));
+
+        }
+
+        /// <summary>設定をチェックする</summary>
+        private static string CheckConfig()
+        {
+            string errMsg = null;
+            return errMsg;
+        }
+
+        /// <summary>バックアップソースフォルダ</summary>
+        public static info.valdarix.Common.data.ListItem BackupSrcDir
+        {
+            // 10 must match the Max of the SettingOrder with the same key, or list items beyond
+            // the smaller bound are not loaded or saved.
+            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("BackupSrcDir", 10); }
+            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+        }
+        /// <summary>バックアップ先フォルダ</summary>
+        public static info.valdarix.Common.data.ListItem BackupDestDir
+        {
+            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("BackupDestDir", 10); }
+            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+        }
+        /// <summary>バックアップ名</summary>
+        public static info.valdarix.Common.data.ListItem BackupName
+        {
+            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("BackupName", 10); }
+            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+        }
+
+        /// <summary>リストアソースフォルダ</summary>
+        public static info.valdarix.Common.data.ListItem RestoreSrcDir
+        {
+            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("RestoreSrcDir", 10); }
+            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+        }
+        /// <summary>リストア</summary>
+        public static info.valdarix.Common.data.ListItem RestoreDestDir
+        {
+            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("RestoreDestDir", 10); }
+            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+        }
+
+    }
+
+}

@@ -1,0 +1,53 @@
+namespace info.valdarix.MiroVel.forms
+{
+  /// <summary>
+  /// One unit of work: restore needs only a destination, backup also carries the file to copy.
+  /// </summary>
+  class WorkInfo
+  {
+
+    /// <summary>
+    /// Restore用のコンストラクタ
+    /// </summary>
+    /// <param name="dest"></param>
+    public WorkInfo(string dest)
+    {
+      // FileData stays null with this constructor, so restore-side code must not read it.
+      this.DestPath = dest;
+    }
+
+    /// <summary>
+    /// バックアップ用コンストラクタ
+    /// </summary>
+    /// <param name="dest"></param>
+    /// <param name="file"></param>
+    public WorkInfo(string dest, info.valdarix.MiroVel.data.FileData file)
+    {
+      this.DestPath = dest;
+      this.FileData = file;
+    }
+
+    /// <summary>
+    /// ターゲットパス
+    /// </summary>
+    private string dstPath;
+
+    public string DestPath
+    {
+      get { return dstPath; }
+      set { dstPath = value; }
+    }
+
+    /// <summary>
+    /// FileData
+    /// </summary>
+    private info.valdarix.MiroVel.data.FileData fileData;
+
+    public info.valdarix.MiroVel.data.FileData FileData
+    {
+      get { return fileData; }
+      set { fileData = value; }
+    }
+
+  }
+}
