@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using info.valdarix.Common.api;
 using info.valdarix.Common.data;
-using info.valdarix.Common.db;
-using info.valdarix.Common.ext;
 using info.valdarix.Common.UI;
 using info.valdarix.MiroVel.data;
 using info.valdarix.MiroVel.api;

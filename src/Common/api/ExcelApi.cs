@@ -345,7 +345,7 @@ namespace info.valdarix.Common.api
 				object[,] array;
 				if (dispFormat == "False")
 				{
-					this.range = this.worksheet.Range[rangeString, text];
+					this.range = this.worksheet.get_Range(rangeString, text);
 					// A single-cell range returns a scalar value, not an array, so it is wrapped
 					// in a 1x1 array to match the multi-cell case.
 					if (rangeString == text)
@@ -373,7 +373,7 @@ namespace info.valdarix.Common.api
 							return excelSheetData;
 						}
 						string rangeString2 = excelLines + (i + 1 + j).ToString();
-						this.range = this.worksheet.Range[rangeString2, Type.Missing];
+						this.range = this.worksheet.get_Range(rangeString2, Type.Missing);
 						for (int k = 0; k < num2; k++)
 						{
 							array[j, k] = this.range.Text;
@@ -561,11 +561,11 @@ namespace info.valdarix.Common.api
 				{
 					// Per-character colour and strikethrough are read only for literal strings.
 					// Formulas and non-string values fall back to plain text.
-					for (int i = 0; i < this.range.Characters[Type.Missing, Type.Missing].Text.Length; i++)
+					for (int i = 0; i < this.range.get_Characters(Type.Missing, Type.Missing).Text.Length; i++)
 					{
 						// Characters takes a 1-based start and a length, so this reads one
 						// character at a time.
-						Characters characters = this.range.Characters[i + 1, 1];
+						Characters characters = this.range.get_Characters(i + 1, 1);
 						Color color = ColorTranslator.FromOle((int)characters.Font.Color);
 						fontText.AddChar(characters.Text, color, characters.Font.Strikethrough);
 					}
@@ -962,11 +962,11 @@ namespace info.valdarix.Common.api
 						string endCell = resultRangeData.GetEndCell();
 						if (endCell != null)
 						{
-							range = worksheet.Range[startCell, endCell];
+							range = worksheet.get_Range(startCell, endCell);
 						}
 						else
 						{
-							range = worksheet.Range[startCell, Type.Missing];
+							range = worksheet.get_Range(startCell, Type.Missing);
 						}
 						range.Interior.Color = ColorTranslator.ToOle(bgColor);
 					}
@@ -1059,9 +1059,9 @@ namespace info.valdarix.Common.api
 					// moves down one row.
 					this.range = this.worksheet.Cells[++num, iCol];
 					this.range.set_Value(Type.Missing, fontText.GetText());
-					for (int i = 0; i < this.range.Characters[Type.Missing, Type.Missing].Text.Length; i++)
+					for (int i = 0; i < this.range.get_Characters(Type.Missing, Type.Missing).Text.Length; i++)
 					{
-						Characters characters = this.range.Characters[i + 1, 1];
+						Characters characters = this.range.get_Characters(i + 1, 1);
 						characters.Font.Strikethrough = fontText.IsStrikethrough(i);
 						// CharList is indexed by the same 0-based position as the characters in
 						// the cell.
@@ -1124,7 +1124,7 @@ namespace info.valdarix.Common.api
 			string excelLines2 = DataUtil.GetExcelLines(data.GetUpperBound(1));
 			string rangeString = excelLines + "1";
 			string rangeString2 = excelLines2 + (data.GetUpperBound(0) + 1).ToString();
-			this.range = this.worksheet.Range[rangeString, rangeString2];
+			this.range = this.worksheet.get_Range(rangeString, rangeString2);
 			this.range.set_Value(Type.Missing, data);
 		}
 
@@ -1178,7 +1178,7 @@ namespace info.valdarix.Common.api
 				num = analyzeMaxRow;
 			}
 			object[,] array = this.GetAnalyzeBetweenData(data, cnt, num);
-			this.range = this.worksheet.Range[rangeString, rangeString2];
+			this.range = this.worksheet.get_Range(rangeString, rangeString2);
 			if (isText)
 			{
 				// The number format is set before the value, so text that looks like a number or a
@@ -1212,11 +1212,11 @@ namespace info.valdarix.Common.api
 				string endCell = resultRangeData.GetEndCell();
 				if (endCell != null)
 				{
-					this.range = this.worksheet.Range[startCell, endCell];
+					this.range = this.worksheet.get_Range(startCell, endCell);
 				}
 				else
 				{
-					this.range = this.worksheet.Range[startCell, Type.Missing];
+					this.range = this.worksheet.get_Range(startCell, Type.Missing);
 				}
 				this.range.Interior.Color = ColorTranslator.ToOle(bgColor);
 			}

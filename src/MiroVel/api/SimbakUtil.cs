@@ -3,9 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.IO;
 
-using info.valdarix.Common.ext;
 using info.valdarix.MiroVel.data;
-using info.valdarix.Common.db;
 using info.valdarix.Common.api;
 using info.valdarix.MiroVel.api;
 
@@ -91,10 +89,9 @@ namespace info.valdarix.MiroVel.api
             if (numNm == 99)
             {
                 string no = "0001";
-                // IsVersionDir(name, false) matches only names with an underscore after the 2
-                // digits, which have no 4-digit counter at characters 11-14, so Substring(11, 4)
-                // there picks up the text that follows the underscore.
-                if (IsVersionDir(latest.Name, false))
+                // Only a name with the 4-digit counter after the 2 digits, which
+                // IsVersionDir(name, true) matches, holds it at characters 11-14.
+                if (IsVersionDir(latest.Name, true))
                 {
                     no = latest.Name.Substring(11, 4);
                 }

@@ -93,9 +93,9 @@ namespace info.valdarix.MiroVel.data
 
       string rootPath = this.RootPathName + fileSep;
 
-      // Replace removes every occurrence, not only a leading one; the path of the root itself,
-      // lacking the trailing separator, is returned unchanged.
-      return path.Replace(rootPath, string.Empty);
+      // Only the leading root is removed, so a root of "/" keeps the separators inside the path;
+      // the path of the root itself, lacking the trailing separator, is returned unchanged.
+      return path.StartsWith(rootPath) ? path.Substring(rootPath.Length) : path;
     }
 
     /// <summary>

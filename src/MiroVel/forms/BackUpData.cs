@@ -60,6 +60,35 @@ namespace info.valdarix.MiroVel.forms
       set { validBackupThread = value; }
     }
 
+    /// <summary>
+    /// バックアップ元フォルダ
+    /// </summary>
+    public string sourceDir;
+
+    /// <summary>
+    /// バックアップ先フォルダ
+    /// </summary>
+    public string backDir;
+
+    /// <summary>
+    /// バックアップ先バージョンフォルダのパス
+    /// </summary>
+    public string restoreSrc;
+
+    /// <summary>
+    /// バージョンフォルダ名
+    /// </summary>
+    public string descDirName;
+
+    /// <summary>
+    /// フルバックアップ判定フラグ
+    /// </summary>
+    public bool fullBackUp;
+
+    /// <summary>
+    /// 隠しファイルを含めるかどうか
+    /// </summary>
+    public bool isChkHidden;
 
   }
 }

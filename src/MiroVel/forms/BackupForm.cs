@@ -694,6 +694,9 @@ namespace info.valdarix.MiroVel.forms
         private void EndBackupView()
         {
             this.backuping = false;
+            // A first backup is forced to be full for that run only; the next one follows the
+            // check box again.
+            this.fullBackupCheckd = chkFull.Checked;
             btnBackUp.Text = MiroVelConst.TEXT.BTN_BACKUP;
 
             btnSourceDir.Enabled = true;

@@ -59,8 +59,9 @@ namespace info.valdarix.Common.UI.Base
         public GarlariaFormBase()
         {
             InitializeComponent();
-            // Both handlers cast ParentForm to MainHost, so this form must be hosted as a child of
-            // a MainHost; otherwise the cast or a null parent throws.
+            // Both handlers cast MdiParent to MainHost, so this form must be hosted as a child of
+            // a MainHost; otherwise the cast or a null parent throws. MdiParent is used because
+            // Mono has already detached the child from its parent control when FormClosed runs.
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this._FormClosed);
             this.Activated += new EventHandler(this._OnActivated);
         }
@@ -73,7 +74,7 @@ namespace info.valdarix.Common.UI.Base
         private void _FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
         {
             //タブページを削除
-            ((MainHost)this.ParentForm).DeleteTabPages(this.windowId);
+            ((MainHost)this.MdiParent).DeleteTabPages(this.windowId);
         }
 
         /// <summary>
@@ -84,7 +85,7 @@ namespace info.valdarix.Common.UI.Base
         private void _OnActivated(object sender, EventArgs e)
         {
             //タブページのセレクトイベントを呼び出し
-            ((MainHost)this.ParentForm).SelectTabPages(this.windowId);
+            ((MainHost)this.MdiParent).SelectTabPages(this.windowId);
         }
 
         /// <summary>
