@@ -29,6 +29,11 @@ namespace info.valdarix.MiroVel
             ToolStripMenuItem backup = new ToolStripMenuItem(MiroVelConst.TEXT.TXT_BACKUP);
             backup.Click += (sender, e) => Host.ShowForm(new BackupForm());
             menuItems.Add(backup);
+
+            // 復元
+            ToolStripMenuItem restore = new ToolStripMenuItem(MiroVelConst.TEXT.TXT_RESTORE);
+            restore.Click += (sender, e) => Host.ShowForm(new RestoreForm());
+            menuItems.Add(restore);
         }
 
         /// <summary>

@@ -22,17 +22,20 @@ namespace info.valdarix.MiroVel.Tests
             TestUi.Find<ComboBox>(form, "txtDestDir").Text = dest;
             TestUi.Find<ComboBox>(form, "txtBackUpName").Text = name;
             int before = TestUi.Messages.Count;
-            using (TestUi.AnswerMessageBoxes(DialogResult.OK))
+            using (TestUi.AnswerDialogs(DialogResult.OK))
             {
                 TestUi.Find<Button>(form, "btnBackUp").PerformClick();
                 TestUi.WaitUntil(() => TestUi.Messages.Skip(before).Contains(GarlariaConst.MESSAGE.I0026));
             }
         }
 
-        [Fact]
-        public void SecondBackupCopiesOnlyWhatChanged()
+        /// <summary>
+        /// Backs up a folder docs (same.txt, sub/changed.txt) twice through the Backup window,
+        /// changing sub/changed.txt in between.
+        /// </summary>
+        internal static MainHost BackUpTwice(out string work, out BackupForm form)
         {
-            string work = TestUi.FreshStart();
+            work = TestUi.FreshStart();
             string src = Path.Combine(work, "docs");
             string dest = Path.Combine(work, "backup");
             TestUi.Write(Path.Combine(src, "same.txt"), "same");
@@ -40,12 +43,23 @@ namespace info.valdarix.MiroVel.Tests
             Directory.CreateDirectory(dest);
             MainHost hst = TestUi.StartHost();
             TestUi.MenuItem(hst, "バックアップ").PerformClick();
-            BackupForm form = hst.MdiChildren.OfType<BackupForm>().Single();
-            string day = DateTime.Today.ToString("yyyyMMdd");
+            form = hst.MdiChildren.OfType<BackupForm>().Single();
 
             RunBackup(form, src, dest, "docs");
             File.WriteAllText(Path.Combine(src, "sub", "changed.txt"), "version 2");
             RunBackup(form, src, dest, "docs");
+            return hst;
+        }
+
+        [Fact]
+        public void SecondBackupCopiesOnlyWhatChanged()
+        {
+            string work;
+            BackupForm form;
+            MainHost hst = BackUpTwice(out work, out form);
+            string src = Path.Combine(work, "docs");
+            string dest = Path.Combine(work, "backup");
+            string day = DateTime.Today.ToString("yyyyMMdd");
 
             string first = Path.Combine(dest, day + "_01_Full_docs");
             string second = Path.Combine(dest, day + "_02_docs");
@@ -88,7 +102,7 @@ namespace info.valdarix.MiroVel.Tests
                 TestUi.Find<ComboBox>(form, "txtDestDir").Text = c[1];
                 TestUi.Find<ComboBox>(form, "txtBackUpName").Text = c[2];
                 TestUi.Messages.Clear();
-                using (TestUi.AnswerMessageBoxes(DialogResult.OK))
+                using (TestUi.AnswerDialogs(DialogResult.OK))
                 {
                     TestUi.Find<Button>(form, "btnBackUp").PerformClick();
                 }

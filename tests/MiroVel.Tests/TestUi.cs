@@ -14,8 +14,8 @@ using info.valdarix.MiroVel.data;
 namespace info.valdarix.MiroVel.Tests
 {
     /// <summary>
-    /// Drives the windows as a user does: message boxes (forms in Application.OpenForms under
-    /// Mono) are answered from a timer, and messages are pumped while a worker runs.
+    /// Drives the windows as a user does: dialogs, message boxes among them (forms in
+    /// Application.OpenForms under Mono), are answered from a timer, and messages are pumped while a worker runs.
     /// </summary>
     static class TestUi
     {
@@ -81,9 +81,11 @@ namespace info.valdarix.MiroVel.Tests
         }
 
         /// <summary>
-        /// Answers every message box with answer until the timer is disposed.
+        /// Answers every modal dialog, message boxes and RestoreConfirmForm alike, with answer
+        /// until the timer is disposed. A message box adds its text to Messages, another dialog
+        /// its caption.
         /// </summary>
-        public static System.Windows.Forms.Timer AnswerMessageBoxes(DialogResult answer)
+        public static System.Windows.Forms.Timer AnswerDialogs(DialogResult answer)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
@@ -91,9 +93,10 @@ namespace info.valdarix.MiroVel.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f.GetType().Name == "MessageBoxForm" && answered.Add(f))
+                    if (f.Modal && f.Visible && answered.Add(f))
                     {
-                        Messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
                         f.DialogResult = answer;
                     }
                 }

@@ -519,10 +519,9 @@ namespace info.valdarix.MiroVel.forms
         private void createIndex()
         {
             //PathName順にDataView化
-            var orderByAsc = from dataRow in dataSet.Tables[0].AsEnumerable() orderby dataRow.Field<string>("PathName") select dataRow;
-            // AsDataView on the ordered query sorts the view by PathName, and FindRows needs that
-            // sort to search by path. Changing the orderby key breaks getFileInfo.
-            dataView = orderByAsc.AsDataView();
+            // The view is sorted by PathName, and FindRows needs that sort to search by path.
+            // Changing the sort key breaks getFileInfo. (Mono has no AsDataView for a LINQ query.)
+            dataView = new DataView(dataSet.Tables[0], string.Empty, "PathName", DataViewRowState.CurrentRows);
         }
 
         /// <summary>
