@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using info.valdarix.Common.data;
 using info.valdarix.Common.UI.Base;
 using info.valdarix.MiroVel.data;
 using info.valdarix.MiroVel.forms;
@@ -34,6 +35,41 @@ namespace info.valdarix.MiroVel
             ToolStripMenuItem restore = new ToolStripMenuItem(MiroVelConst.TEXT.TXT_RESTORE);
             restore.Click += (sender, e) => Host.ShowForm(new RestoreForm());
             menuItems.Add(restore);
+
+            // 言語
+            ToolStripMenuItem language = new ToolStripMenuItem(GarlariaConst.COMMON_TEXT.MENU_LANG);
+            ToolStripMenuItem jpn = new ToolStripMenuItem(GarlariaConst.COMMON_TEXT.MENU_JPN);
+            ToolStripMenuItem eng = new ToolStripMenuItem(GarlariaConst.COMMON_TEXT.MENU_ENG);
+            eng.Checked = lang == GarlariaConst.LANG.ENG;
+            jpn.Checked = !eng.Checked;
+            jpn.Click += (sender, e) => ChangeLang(GarlariaConst.LANG.JPN, jpn, eng);
+            eng.Click += (sender, e) => ChangeLang(GarlariaConst.LANG.ENG, eng, jpn);
+            language.DropDownItems.AddRange(new ToolStripItem[] { jpn, eng });
+            menuItems.Add(language);
+
+            // ヘルプ
+            ToolStripMenuItem help = new ToolStripMenuItem(GarlariaConst.COMMON_TEXT.TXT_MENU_HELP);
+            ToolStripMenuItem topPage = new ToolStripMenuItem(GarlariaConst.COMMON_TEXT.TXT_MENU_TOP_PAGE);
+            topPage.Click += (sender, e) => Host.ShowTopPage();
+            ToolStripMenuItem version = new ToolStripMenuItem(GarlariaConst.COMMON_TEXT.TXT_MENU_HELP_VERSION);
+            version.Click += (sender, e) => Host.ShowVersion();
+            help.DropDownItems.AddRange(new ToolStripItem[] { topPage, version });
+            menuItems.Add(help);
+        }
+
+        /// <summary>
+        /// 言語を変更して保存する（次回起動時より反映）
+        /// </summary>
+        /// <param name="lang">言語</param>
+        /// <param name="chosen">選択したメニュー</param>
+        /// <param name="other">もう一方のメニュー</param>
+        private void ChangeLang(string lang, ToolStripMenuItem chosen, ToolStripMenuItem other)
+        {
+            GarlariaConfig.Lang = lang;
+            MiroVelConfig.SaveConfig(true);
+            chosen.Checked = true;
+            other.Checked = false;
+            MessageBox.Show(GarlariaConst.MESSAGE.I0020);
         }
 
         /// <summary>

@@ -22,6 +22,9 @@ namespace info.valdarix.MiroVel.Tests
         /// <summary>Texts of the message boxes answered so far.</summary>
         public static readonly List<string> Messages = new List<string>();
 
+        /// <summary>Captions of the dialogs answered so far.</summary>
+        public static readonly List<string> Captions = new List<string>();
+
         private static readonly HashSet<Form> answered = new HashSet<Form>();
 
         /// <summary>
@@ -41,6 +44,7 @@ namespace info.valdarix.MiroVel.Tests
             // Worker completions come back to this thread, as in the program's message loop.
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Messages.Clear();
+            Captions.Clear();
             return dir;
         }
 
@@ -97,6 +101,7 @@ namespace info.valdarix.MiroVel.Tests
                     {
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+                        Captions.Add(f.Text);
                         f.DialogResult = answer;
                     }
                 }

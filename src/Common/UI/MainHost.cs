@@ -1,7 +1,12 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using info.valdarix.Common.api;
+using info.valdarix.Common.data;
+using info.valdarix.Common.forms;
 using info.valdarix.Common.UI.Base;
+using info.valdarix.Common.UI.forms;
 
 namespace info.valdarix.Common.UI
 {
@@ -28,6 +33,7 @@ namespace info.valdarix.Common.UI
         {
             InitializeComponent();
             tabControl1.SelectedIndexChanged += new EventHandler(tabControl1_SelectedIndexChanged);
+            this.Load += new EventHandler(MainHost_Load);
         }
 
         /// <summary>
@@ -39,6 +45,53 @@ namespace info.valdarix.Common.UI
             this.tool = tool;
             tool.Host = this;
             this.Text = tool.GetType().Name;
+
+            // デバッグモードではログ画面を表示する
+            if (GarlariaConfig.IsDebug)
+            {
+                LogForm logForm = new LogForm();
+                logForm.FormClosed += (sender, e) => LogUtil.Instance().SetLogForm(null);
+                logForm.Show();
+                LogUtil.Instance().SetLogForm(logForm);
+            }
+        }
+
+        /// <summary>
+        /// 起動時、設定があればトップページを表示する
+        /// </summary>
+        /// <param name="sender">sender</param>
+        /// <param name="e">event</param>
+        private void MainHost_Load(object sender, EventArgs e)
+        {
+            if (GarlariaConfig.TopPageDispFlg)
+            {
+                ShowTopPage();
+            }
+        }
+
+        /// <summary>
+        /// トップページのアドレス
+        /// </summary>
+        public string TopPageAddress
+        {
+            get { return GarlariaConst.COMMON_TEXT.TOP_URL + GarlariaConfig.TopPageUrl; }
+        }
+
+        /// <summary>
+        /// トップページを表示する
+        /// </summary>
+        public void ShowTopPage()
+        {
+            ShowForm(new TopPageForm(TopPageAddress));
+        }
+
+        /// <summary>
+        /// バージョン情報を表示する
+        /// </summary>
+        public void ShowVersion()
+        {
+            AssemblyName name = tool.GetType().Assembly.GetName();
+            MessageBox.Show(name.Name + " Version " + name.Version, GarlariaConst.COMMON_TEXT.TXT_VERSION);
         }
 
         /// <summary>

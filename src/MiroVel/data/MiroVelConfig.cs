@@ -38,8 +38,8 @@ namespace info.valdarix.MiroVel.data
             }
             else
             {
-                // Saved is still false at this point, so WriteConfig returns without creating the
-                // file.
+                // Marked to be saved, so the first start writes the defaults to the file.
+                info.valdarix.Common.data.GarlariaConfig.Instance().Saved = true;
                 info.valdarix.Common.data.GarlariaConfig.Instance().WriteConfig(_CONFIG_NAME);
             }
             return errMsg;
