@@ -33,6 +33,10 @@ namespace info.valdarix.Common.api{
             bgWorker.WorkerReportsProgress = true;
             // 途中でキャンセルする
             bgWorker.WorkerSupportsCancellation = true;
+            // イベントハンドラを設定
+            bgWorker.DoWork += new DoWorkEventHandler(bgWorker_DoWork);
+            bgWorker.ProgressChanged += new ProgressChangedEventHandler(bgWorker_ProgressChanged);
+            bgWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgWorker_RunWorkerCompleted);
         }
 
         /// <summary>

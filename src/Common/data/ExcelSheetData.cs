@@ -208,14 +208,14 @@ namespace info.valdarix.Common.data {
 			// 列の計算
 			//
 			int line = 0;
-			// Call this method while IsUnDispNoTarget is false. The maps are replaced here, so
-			// lineCnt and rowCnt would otherwise read the new empty maps and count 0.
+			// The loops read the stored counts and widths, not the properties, which with
+			// IsUnDispNoTarget set would read the maps emptied here.
 			ExcelLineIdxMap = new List<int>();
 			DispLineIdxMap = new List<int>();
-			for(int i = 0; i < lineCnt; i++) {
+			for(int i = 0; i < lineCnt1; i++) {
 				// lineWidth needs at least lineCnt entries. Example: widths 8, 0, 5 give
 				// ExcelLineIdxMap 0, 2 and DispLineIdxMap 0, -1, 1.
-				if(lineWidth[i] == 0.0) {
+				if(lineWidth1[i] == 0.0) {
 					DispLineIdxMap.Add((int)NO_DATA);
 					continue;
 				}
@@ -231,7 +231,7 @@ namespace info.valdarix.Common.data {
 			ExcelRowIdxMap = new List<int>();
 			DispRowIdxMap = new List<int>();
 
-			for(int r = 0; r < rowCnt; r++) {
+			for(int r = 0; r < rowCnt1; r++) {
 				// A null rowHeight keeps every row; when it is set, it needs at least rowCnt
 				// entries.
 				if(this.rowHeight != null && this.rowHeight[r] == 0.0) {

@@ -30,10 +30,10 @@ namespace info.valdarix.Common.data {
 		/// <summary>背景色が白以外か</summary>
 		public bool IsBgColor {
 			get {
-				// Color equality also compares whether a color is a named one. FromArgb(255, 255,
-				// 255) is therefore not equal to Color.White, and an unset BgColor (Color.Empty)
-				// also counts as not white.
-				if(BgColor != Color.White) {
+				// The ARGB values are compared, so a white read as FromOle(0xFFFFFF) or
+				// FromArgb(255, 255, 255) is white too; an unset BgColor (Color.Empty) counts as
+				// not white.
+				if(BgColor.ToArgb() != Color.White.ToArgb()) {
 					return true;
 				}
 				return false;
@@ -56,9 +56,9 @@ namespace info.valdarix.Common.data {
 		/// <param name="strikethrough">打ち消し線</param>
 		public void AddChar(string c, Color col, bool strikethrough) {
 			CharList.Add(new FontChar(c, col, strikethrough));
-			// IsColor is only ever set to true here and is never cleared. The same named-color
-			// rule as in IsBgColor applies to this Black test.
-			if(col != Color.Black) {
+			// IsColor is only ever set to true here and is never cleared. As in IsBgColor, the
+			// ARGB values are compared, so any opaque black counts as black.
+			if(col.ToArgb() != Color.Black.ToArgb()) {
 				this.IsColor = true;
 			}
 		}
