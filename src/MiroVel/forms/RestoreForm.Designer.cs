@@ -171,7 +171,7 @@ namespace info.valdarix.MiroVel.forms
             // 
             this.scMain.Panel2.Controls.Add(this.txtMessage);
             this.scMain.Size = new System.Drawing.Size(558, 261);
-            this.scMain.SplitterDistance = 125;
+            this.scMain.SplitterDistance = 135;
             this.scMain.TabIndex = 11;
             // 
             // txtDestDir
