@@ -614,7 +614,7 @@ namespace info.valdarix.MiroVel.forms
         /// </summary>
         /// <param name="sender">送信者</param>
         /// <param name="e">イベントデータ</param>
-        private void txtDir_DragEnter(object sender, DragEventArgs e)
+        internal static void txtDir_DragEnter(object sender, DragEventArgs e)
         {
             // The effect is only set for a drop of exactly one existing directory. Otherwise it
             // stays None, and DragDrop is not raised.
@@ -713,7 +713,7 @@ namespace info.valdarix.MiroVel.forms
         /// </summary>
         /// <param name="val">入力文字列</param>
         /// <returns>判定結果</returns>
-        private Boolean IsEmpty(String val)
+        internal static Boolean IsEmpty(String val)
         {
             // Whitespace-only text counts as empty.
             return (String.IsNullOrEmpty(val) || val.Trim().Length == 0) ? true : false;

@@ -38,12 +38,13 @@ namespace info.valdarix.MiroVel.forms
 
             setComboBoxData();
 
+            // Drops and empty inputs follow the same rules as in BackupForm.
             txtSourceDir.AllowDrop = true;
-            txtSourceDir.DragEnter += txtDir_DragEnter;
+            txtSourceDir.DragEnter += BackupForm.txtDir_DragEnter;
             txtSourceDir.DragDrop += srcDir_DragDrop;
 
             txtDestDir.AllowDrop = true;
-            txtDestDir.DragEnter += txtDir_DragEnter;
+            txtDestDir.DragEnter += BackupForm.txtDir_DragEnter;
             txtDestDir.DragDrop += destDir_DragDrop;
 
             backgroundWorker1.DoWork += backgroundWorker1_DoWork;
@@ -58,7 +59,7 @@ namespace info.valdarix.MiroVel.forms
         /// <returns>記録の一覧（エラーの場合はnull）</returns>
         private List<FileData> LoadRestoreFiles()
         {
-            if (IsEmpty(txtSourceDir.Text))
+            if (BackupForm.IsEmpty(txtSourceDir.Text))
             {
                 MessageBox.Show(GarlariaConst.MESSAGE.E0031);
                 return null;
@@ -129,7 +130,7 @@ namespace info.valdarix.MiroVel.forms
             {
                 return;
             }
-            if (IsEmpty(txtDestDir.Text))
+            if (BackupForm.IsEmpty(txtDestDir.Text))
             {
                 MessageBox.Show(GarlariaConst.MESSAGE.E0035);
                 return;
@@ -388,24 +389,6 @@ namespace info.valdarix.MiroVel.forms
         }
 
         /// <summary>
-        /// フォルダ入力欄へのドラッグ開始時操作
-        /// </summary>
-        /// <param name="sender">送信者</param>
-        /// <param name="e">イベントデータ</param>
-        private void txtDir_DragEnter(object sender, DragEventArgs e)
-        {
-            // As in BackupForm: only a drop of exactly one existing directory is taken.
-            if (e.Data.GetDataPresent(DataFormats.FileDrop))
-            {
-                String[] s = (String[])e.Data.GetData(DataFormats.FileDrop);
-                if (s.Length == 1 && Directory.Exists(s[0]))
-                {
-                    e.Effect = DragDropEffects.Copy;
-                }
-            }
-        }
-
-        /// <summary>
         /// 復元対象フォルダドロップ時操作
         /// </summary>
         /// <param name="sender">送信者</param>
@@ -456,16 +439,6 @@ namespace info.valdarix.MiroVel.forms
             txtDestDir.Enabled = !running;
             chkChangedUpd.Enabled = !running;
             btnLoad.Enabled = !running;
-        }
-
-        /// <summary>
-        /// Stringクラス:文字列がNull/EmptyValue/スペースのみを判定する
-        /// </summary>
-        /// <param name="val">入力文字列</param>
-        /// <returns>判定結果</returns>
-        private Boolean IsEmpty(String val)
-        {
-            return String.IsNullOrEmpty(val) || val.Trim().Length == 0;
         }
 
         /// <summary>
