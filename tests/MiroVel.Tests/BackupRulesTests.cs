@@ -64,6 +64,9 @@ namespace info.valdarix.MiroVel.Tests
 
             Directory.CreateDirectory(Path.Combine(dest, "20261213_99_docs"));
             Assert.Equal("990002", util.GetNextVersionRnNo(dest, "20261213"));
+
+            Directory.CreateDirectory(Path.Combine(dest, "20261213_990002_docs"));
+            Assert.Equal("990003", util.GetNextVersionRnNo(dest, "20261213"));
         }
 
         [Fact]
@@ -105,6 +108,15 @@ namespace info.valdarix.MiroVel.Tests
 
             Assert.False(fm.IsLoadFileRec(dest, "20261214_01_legacy"));
             Assert.Equal("new.txt", Assert.Single(new SimbakUtil().GetBeforeFileInfoList(dest)).FileName);
+
+            // Past the 99th backup of a day, the widened folder holds the latest record.
+            string v99 = Path.Combine(dest, "20261213_99_docs");
+            string widened = Path.Combine(dest, "20261213_990002_docs");
+            Directory.CreateDirectory(v99);
+            Directory.CreateDirectory(widened);
+            fm.CreateFileRec(new[] { new FileData("docs", "v99.txt", "20261213_99", t, t, 1, ".txt") }.ToList(), v99);
+            fm.CreateFileRec(new[] { new FileData("docs", "widened.txt", "20261213_990002", t, t, 1, ".txt") }.ToList(), widened);
+            Assert.Equal("widened.txt", Assert.Single(new SimbakUtil().GetBeforeFileInfoList(dest)).FileName);
         }
 
         [Fact]

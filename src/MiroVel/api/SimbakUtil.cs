@@ -51,7 +51,7 @@ namespace info.valdarix.MiroVel.api
             FileManager fm = new FileManager();
 
             // 最新の更新対象ファイル記録フォルダを取得
-            var latest = recDirs.Where(rDir => IsVersionDir(rDir.Name) && fm.IsLoadFileRec(bkRootPath, rDir.Name))
+            var latest = recDirs.Where(rDir => (IsVersionDir(rDir.Name) || IsVersionDir(rDir.Name, true)) && fm.IsLoadFileRec(bkRootPath, rDir.Name))
                                 .OrderByDescending(s => s.Name).FirstOrDefault();
 
             if (latest == null)
@@ -72,7 +72,7 @@ namespace info.valdarix.MiroVel.api
             DirectoryInfo[] recDirs = child.GetDirectories();
 
             // 対象日付のバージョン対象フォルダを取得
-            var latest = recDirs.Where(rDir => (rDir.Name.StartsWith(ymd) && IsVersionDir(rDir.Name)))
+            var latest = recDirs.Where(rDir => (rDir.Name.StartsWith(ymd) && (IsVersionDir(rDir.Name) || IsVersionDir(rDir.Name, true))))
                                 .OrderByDescending(s => s.Name).FirstOrDefault();
 
             if (latest == null)
