@@ -37,7 +37,8 @@ namespace info.valdarix.MiroVel.Tests
         {
             work = TestUi.FreshStart();
             string src = Path.Combine(work, "docs");
-            string dest = Path.Combine(work, "backup");
+            // A sibling whose name begins with the source's name is no folder under the source.
+            string dest = Path.Combine(work, "docs-backup");
             TestUi.Write(Path.Combine(src, "same.txt"), "same");
             TestUi.Write(Path.Combine(src, "sub", "changed.txt"), "v1");
             Directory.CreateDirectory(dest);
@@ -46,6 +47,14 @@ namespace info.valdarix.MiroVel.Tests
             form = hst.MdiChildren.OfType<BackupForm>().Single();
 
             RunBackup(form, src, dest, "docs");
+            // A backup into an empty folder, which is forced to be full, is cancelled at its prompt.
+            string empty = Path.Combine(work, "empty");
+            Directory.CreateDirectory(empty);
+            TestUi.Find<ComboBox>(form, "txtDestDir").Text = empty;
+            using (TestUi.AnswerDialogs(DialogResult.Cancel))
+            {
+                TestUi.Find<Button>(form, "btnBackUp").PerformClick();
+            }
             File.WriteAllText(Path.Combine(src, "sub", "changed.txt"), "version 2");
             RunBackup(form, src, dest, "docs");
             return hst;
@@ -58,7 +67,7 @@ namespace info.valdarix.MiroVel.Tests
             BackupForm form;
             MainHost hst = BackUpTwice(out work, out form);
             string src = Path.Combine(work, "docs");
-            string dest = Path.Combine(work, "backup");
+            string dest = Path.Combine(work, "docs-backup");
             string day = DateTime.Today.ToString("yyyyMMdd");
 
             string first = Path.Combine(dest, day + "_01_Full_docs");
@@ -74,6 +83,15 @@ namespace info.valdarix.MiroVel.Tests
             // The paths used are saved and listed in the combo boxes.
             Assert.Contains(src, File.ReadAllText(Path.Combine(work, "MiroVel.config")));
             Assert.Equal(src, TestUi.Find<ComboBox>(form, "txtSourceDir").Items[0]);
+
+            // A source gone while the prompt is open fails the worker, which is shown, not success.
+            int before = TestUi.Messages.Count;
+            using (TestUi.AnswerDialogs(DialogResult.OK, () => Directory.Delete(src, true)))
+            {
+                TestUi.Find<Button>(form, "btnBackUp").PerformClick();
+                TestUi.WaitUntil(() => TestUi.Messages.Count == before + 2);
+            }
+            Assert.Contains(src, TestUi.Messages.Last());
             hst.Close();
         }
 

@@ -20,7 +20,7 @@ namespace info.valdarix.MiroVel.Tests
             BackupForm backup;
             MainHost hst = BackupTests.BackUpTwice(out work, out backup);
             string src = Path.Combine(work, "docs");
-            string dest = Path.Combine(work, "backup");
+            string dest = Path.Combine(work, "docs-backup");
             string second = Path.Combine(dest, DateTime.Today.ToString("yyyyMMdd") + "_02_docs");
 
             File.Delete(Path.Combine(src, "same.txt"));
@@ -46,6 +46,15 @@ namespace info.valdarix.MiroVel.Tests
             Assert.Equal("kept", File.ReadAllText(Path.Combine(src, "local.txt")));
             Assert.Contains(string.Format(GarlariaConst.MESSAGE.I0033, 4, 0), TestUi.Find<TextBox>(form, "txtMessage").Text);
             Assert.True(TestUi.Find<Button>(form, "btnLoad").Enabled);
+
+            // A backup folder gone while the prompts are open fails the worker, which is shown.
+            int before = TestUi.Messages.Count;
+            using (TestUi.AnswerDialogs(DialogResult.OK, () => { if (Directory.Exists(dest)) { Directory.Delete(dest, true); } }))
+            {
+                TestUi.Find<Button>(form, "btnRestore").PerformClick();
+                TestUi.WaitUntil(() => TestUi.Messages.Count == before + 3);
+            }
+            Assert.Contains(dest, TestUi.Messages.Last());
             hst.Close();
         }
     }

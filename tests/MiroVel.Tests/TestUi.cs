@@ -87,9 +87,9 @@ namespace info.valdarix.MiroVel.Tests
         /// <summary>
         /// Answers every modal dialog, message boxes and RestoreConfirmForm alike, with answer
         /// until the timer is disposed. A message box adds its text to Messages, another dialog
-        /// its caption.
+        /// its caption. beforeAnswer, if given, runs while each dialog is still open.
         /// </summary>
-        public static System.Windows.Forms.Timer AnswerDialogs(DialogResult answer)
+        public static System.Windows.Forms.Timer AnswerDialogs(DialogResult answer, Action beforeAnswer = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
@@ -102,6 +102,7 @@ namespace info.valdarix.MiroVel.Tests
                         FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
                         Captions.Add(f.Text);
+                        beforeAnswer?.Invoke();
                         f.DialogResult = answer;
                     }
                 }

@@ -307,9 +307,9 @@ namespace info.valdarix.MiroVel.api
       }
       catch (Exception)
       {
-        // On any read or parse failure the records read so far are returned, so an empty list can
-        // mean a missing file or a bad first line.
-        return fileList;
+        // On any read or parse failure no record is returned, not the part read so far, so an
+        // empty list means a missing or unreadable file.
+        return new List<FileData>();
       }
     }
 

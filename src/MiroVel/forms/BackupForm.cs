@@ -178,7 +178,10 @@ namespace info.valdarix.MiroVel.forms
             }
 
             //バックアップ先とバックアップ元のフォルダの包含関係がある場合はエラー
-            if (txtDestDir.Text.StartsWith(txtSourceDir.Text))
+            // Both paths end in a separator before the compare, so a sibling such as "docs2" is
+            // not taken for a folder under "docs"; letter case is ignored, as in Windows paths.
+            String sep = Path.DirectorySeparatorChar.ToString();
+            if ((txtDestDir.Text.TrimEnd(Path.DirectorySeparatorChar) + sep).StartsWith(txtSourceDir.Text.TrimEnd(Path.DirectorySeparatorChar) + sep, StringComparison.OrdinalIgnoreCase))
             {
                 MessageBox.Show(GarlariaConst.MESSAGE.E0028);
                 return;
@@ -224,6 +227,9 @@ namespace info.valdarix.MiroVel.forms
             String backDir = this.txtDestDir.Text;//backup directory
             var util = new SimbakUtil();
 
+            // The flag starts from the check box on each click, so a first backup forced to be full
+            // does not carry over, not even when its prompt was cancelled.
+            this.fullBackupCheckd = chkFull.Checked;
             if (this.fullBackupCheckd == false)
             {
                 //初回は強制全部
@@ -362,8 +368,13 @@ namespace info.valdarix.MiroVel.forms
         /// <param name="e">イベントデータ</param>
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // An exception that ended the worker is shown instead of the success message.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
             // 中断された場合
-            if (e.Cancelled)
+            else if (e.Cancelled)
             {
                 // The success message also shows when Backup ended without cancelling, whatever
                 // errorCounter was.

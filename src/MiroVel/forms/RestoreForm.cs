@@ -242,7 +242,12 @@ namespace info.valdarix.MiroVel.forms
         /// <param name="e">イベントデータ</param>
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            // An exception that ended the worker is shown instead of the success message.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
+            else if (e.Cancelled)
             {
                 MessageBox.Show(GarlariaConst.MESSAGE.I0025);
             }
