@@ -50,31 +50,39 @@ namespace info.valdarix.Common.api
 			if (this.shape != null)
 			{
 				Marshal.ReleaseComObject(this.shape);
+				this.shape = null;
 			}
 			if (this.shapes != null)
 			{
 				Marshal.ReleaseComObject(this.shapes);
+				this.shapes = null;
 			}
 			if (this.usedRange != null)
 			{
 				Marshal.ReleaseComObject(this.usedRange);
+				this.usedRange = null;
 			}
 			if (this.range != null)
 			{
 				Marshal.ReleaseComObject(this.range);
+				this.range = null;
 			}
 			if (this.worksheet != null)
 			{
 				Marshal.ReleaseComObject(this.worksheet);
+				this.worksheet = null;
 			}
 			if (this.workbook != null)
 			{
 				Marshal.ReleaseComObject(this.workbook);
+				this.workbook = null;
 			}
 			if (this.excelApp != null)
 			{
 				Marshal.ReleaseComObject(this.excelApp);
+				this.excelApp = null;
 			}
+			// The fields are cleared, so a later CloseApplication does not use a released wrapper.
 			// The collection frees runtime callable wrappers that are no longer referenced, so the
 			// application process can exit.
 			GC.Collect();
@@ -136,16 +144,20 @@ namespace info.valdarix.Common.api
 				int num = this.OpenExcel(fileName, true);
 				for (int i = 0; i < num; i++)
 				{
-					// Sheets is 1-based. Chart sheets are included, because the item is assigned
-					// without a type check.
-					this.worksheet = this.workbook.Sheets[i + 1];
-					list.Add(this.worksheet.Name);
-					if (this.worksheet != null)
+					// Sheets is 1-based. Chart sheets are included, because the item is read as it
+					// comes and not as a Worksheet.
+					dynamic sheet = this.workbook.Sheets[i + 1];
+					list.Add(sheet.Name);
+					if (sheet != null)
 					{
-						Marshal.ReleaseComObject(this.worksheet);
+						Marshal.ReleaseComObject(sheet);
 					}
 				}
-				this.CloseExcel();
+				// A file that did not open (-1) has no workbook to close.
+				if (num != -1)
+				{
+					this.CloseExcel();
+				}
 				Console.WriteLine((int)(DateTime.Now - now).TotalSeconds);
 				result = list;
 			}
@@ -166,11 +178,11 @@ namespace info.valdarix.Common.api
 				int num = this.OpenExcel(fileName, true);
 				for (int i = 0; i < num; i++)
 				{
-					this.worksheet = this.workbook.Sheets[i + 1];
-					result.Add(this.worksheet.Name);
-					if (this.worksheet != null)
+					dynamic sheet = this.workbook.Sheets[i + 1];
+					result.Add(sheet.Name);
+					if (sheet != null)
 					{
-						Marshal.ReleaseComObject(this.worksheet);
+						Marshal.ReleaseComObject(sheet);
 					}
 				}
 				this.CloseExcel();
@@ -209,7 +221,10 @@ namespace info.valdarix.Common.api
 						list.Add(sheetData);
 					}
 				}
-				this.CloseExcel();
+				if (num != -1)
+				{
+					this.CloseExcel();
+				}
 				Console.WriteLine((int)(DateTime.Now - now).TotalSeconds);
 				result = list;
 			}
@@ -431,11 +446,11 @@ namespace info.valdarix.Common.api
 				excelSheetData.lineCnt = excelSheetData.rngData.GetUpperBound(1) - excelSheetData.rngData.GetLowerBound(1) + 1;
 			}
 			excelSheetData.lineWidth = new List<double>();
-			// Column widths are taken from the first row of the used range, one for each trimmed
-			// column.
+			// Column widths are taken from row 1 of the sheet, one for each trimmed column, as the
+			// data is read from A1.
 			for (int n = excelSheetData.startLine; n < excelSheetData.startLine + excelSheetData.lineCnt; n++)
 			{
-				double item = (double)this.worksheet.UsedRange[1, n].Width;
+				double item = (double)this.worksheet.Cells[1, n].Width;
 				excelSheetData.lineWidth.Add(item);
 			}
 			// Row heights are read only when IsAnalyzeRow is set, because reading them costs one
@@ -445,7 +460,7 @@ namespace info.valdarix.Common.api
 				excelSheetData.rowHeight = new List<double>();
 				for (int num8 = excelSheetData.startRow; num8 < excelSheetData.startRow + excelSheetData.rowCnt; num8++)
 				{
-					double item2 = (double)this.worksheet.UsedRange[num8, 1].Height;
+					double item2 = (double)this.worksheet.Cells[num8, 1].Height;
 					excelSheetData.rowHeight.Add(item2);
 				}
 			}
@@ -650,8 +665,8 @@ namespace info.valdarix.Common.api
 			this.range = this.worksheet.Cells[y + 1, x + 1];
 			double num = 0.0;
 			// If the cell holds a number and the new text parses as a number, it is written as a
-			// double to keep it numeric.
-			if (this.range.get_Value(Type.Missing).GetType() == typeof(double) && double.TryParse(data.ToString(), out num))
+			// double to keep it numeric. An empty cell holds null and is written as text.
+			if (this.range.get_Value(Type.Missing) is double && double.TryParse(data.ToString(), out num))
 			{
 				this.range.set_Value(Type.Missing, num);
 				return;
@@ -746,10 +761,10 @@ namespace info.valdarix.Common.api
 					{
 						worksheet.Activate();
 						// A cell is selected only when a row or a column is given. The -1 default
-						// means the sheet is only activated.
+						// means the sheet is only activated, or row or column 1 when the other is given.
 						if (row != -1 || col != -1)
 						{
-							range = worksheet.Cells[row + 1, col + 1];
+							range = worksheet.Cells[Math.Max(row, 0) + 1, Math.Max(col, 0) + 1];
 							range.Select();
 							LogUtil.Trace("OpenExcel end[" + workbook.Sheets.Count + "]", false);
 						}
@@ -1016,7 +1031,8 @@ namespace info.valdarix.Common.api
 			// "Right" remain, deleting a third sheet if there is one.
 			if (this.workbook.Sheets.Count == 1)
 			{
-				this.workbook.Sheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+				// Added after "Left", since without a position it goes before the active sheet.
+				this.workbook.Sheets.Add(Type.Missing, this.worksheet, Type.Missing, Type.Missing);
 			}
 			this.worksheet = this.workbook.Sheets[2];
 			this.worksheet.Name = "Right";
@@ -1053,11 +1069,12 @@ namespace info.valdarix.Common.api
 			int num = 1;
 			foreach (FontText fontText in fontTextList)
 			{
+				// Row 1 holds headers, so the font text starts at row 2. A null entry still moves
+				// down one row.
+				num++;
 				if (fontText != null)
 				{
-					// Row 1 holds headers, so the font text starts at row 2. A null entry still
-					// moves down one row.
-					this.range = this.worksheet.Cells[++num, iCol];
+					this.range = this.worksheet.Cells[num, iCol];
 					this.range.set_Value(Type.Missing, fontText.GetText());
 					for (int i = 0; i < this.range.get_Characters(Type.Missing, Type.Missing).Text.Length; i++)
 					{

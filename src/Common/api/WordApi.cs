@@ -426,13 +426,14 @@ namespace info.valdarix.Common.api
             string result = chara.ToString();
             foreach (char charaCode in charaCodesNotNewLine)
             {
-                // Control characters become '\0' rather than being removed, so the string length
-                // stays the same.
+                // Control characters become '\0' first, so the string length stays the same until
+                // the closing mark is cut; they are removed after that.
                 result = result.Replace(charaCode, '\0');
             }
             // Drops the last character, the closing mark of the text range; an empty string would
             // throw here.
             result = result.Substring(0, result.Length - 1);
+            result = result.Replace("\0", string.Empty);
             // Word's carriage returns become line feeds, so "A\rB\r" comes back as "A\nB".
             result = result.Replace("\r", "\n");
             return result;

@@ -108,7 +108,16 @@ namespace info.valdarix.Common.data
             XmlTextReader reader = new XmlTextReader(fs);
             reader.XmlResolver = null;
             XmlDocument newDoc = new XmlDocument();
-            newDoc.Load(reader);
+            // Streams are closed whether or not the XML parses, so a malformed file stays writable.
+            try
+            {
+                newDoc.Load(reader);
+            }
+            finally
+            {
+                reader.Close();
+                fs.Close();
+            }
 
             // Only <add> elements under <appSettings> are read; every other node is ignored. A
             // missing key or value attribute becomes an empty string.
@@ -135,11 +144,6 @@ namespace info.valdarix.Common.data
                     }
                 }
             }
-
-            // Streams are closed only when parsing succeeds; if the XML is malformed the exception
-            // leaves the file open.
-            reader.Close();
-            fs.Close();
 
         }
 
