@@ -2,7 +2,6 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -140,26 +139,26 @@ namespace info.valdarix.Common.api
 			try
 			{
 				DateTime now = DateTime.Now;
-				List<string> list = new List<string>();
-				int num = this.OpenExcel(fileName, true);
-				for (int i = 0; i < num; i++)
+				List<string> sheetNameList = new List<string>();
+				int sheetCnt = this.OpenExcel(fileName, true);
+				for (int i = 0; i < sheetCnt; i++)
 				{
 					// Sheets is 1-based. Chart sheets are included, because the item is read as it
 					// comes and not as a Worksheet.
 					dynamic sheet = this.workbook.Sheets[i + 1];
-					list.Add(sheet.Name);
+					sheetNameList.Add(sheet.Name);
 					if (sheet != null)
 					{
 						Marshal.ReleaseComObject(sheet);
 					}
 				}
 				// A file that did not open (-1) has no workbook to close.
-				if (num != -1)
+				if (sheetCnt != -1)
 				{
 					this.CloseExcel();
 				}
 				Console.WriteLine((int)(DateTime.Now - now).TotalSeconds);
-				result = list;
+				result = sheetNameList;
 			}
 			finally
 			{
@@ -170,16 +169,15 @@ namespace info.valdarix.Common.api
 
 		public List<string> GetSheetNameListForFiles(string fileName)
 		{
-			List<string> result = new List<string>();
-			List<string> result2;
+			List<string> sheetNameList = new List<string>();
 			try
 			{
 				DateTime now = DateTime.Now;
-				int num = this.OpenExcel(fileName, true);
-				for (int i = 0; i < num; i++)
+				int sheetCnt = this.OpenExcel(fileName, true);
+				for (int i = 0; i < sheetCnt; i++)
 				{
 					dynamic sheet = this.workbook.Sheets[i + 1];
-					result.Add(sheet.Name);
+					sheetNameList.Add(sheet.Name);
 					if (sheet != null)
 					{
 						Marshal.ReleaseComObject(sheet);
@@ -187,7 +185,6 @@ namespace info.valdarix.Common.api
 				}
 				this.CloseExcel();
 				Console.WriteLine((int)(DateTime.Now - now).TotalSeconds);
-				result2 = result;
 			}
 			catch (Exception ex)
 			{
@@ -200,9 +197,8 @@ namespace info.valdarix.Common.api
 					Marshal.ReleaseComObject(this.workbook);
 				}
 				LogUtil.WriteTraceLog(ex.Message, ex);
-				result2 = result;
 			}
-			return result2;
+			return sheetNameList;
 		}
 
 		public List<ExcelSheetData> GetSheetDataList(string fileName, string dispFormat)
@@ -211,22 +207,22 @@ namespace info.valdarix.Common.api
 			try
 			{
 				DateTime now = DateTime.Now;
-				List<ExcelSheetData> list = new List<ExcelSheetData>();
-				int num = this.OpenExcel(fileName, true);
-				for (int i = 0; i < num; i++)
+				List<ExcelSheetData> sheetDataList = new List<ExcelSheetData>();
+				int sheetCnt = this.OpenExcel(fileName, true);
+				for (int i = 0; i < sheetCnt; i++)
 				{
 					ExcelSheetData sheetData = this.GetSheetData(i, dispFormat, null);
 					if (sheetData != null)
 					{
-						list.Add(sheetData);
+						sheetDataList.Add(sheetData);
 					}
 				}
-				if (num != -1)
+				if (sheetCnt != -1)
 				{
 					this.CloseExcel();
 				}
 				Console.WriteLine((int)(DateTime.Now - now).TotalSeconds);
-				result = list;
+				result = sheetDataList;
 			}
 			finally
 			{
@@ -307,72 +303,65 @@ namespace info.valdarix.Common.api
 			excelSheetData.startLine = 1;
 			// The used range may not start at A1, so its offset is added to get the last used row.
 			// A range of rows 3 to 12 gives 10 + 3 - 1 = 12, the absolute last row.
-			int num = this.usedRange.Rows.Count + this.usedRange.Row - 1;
-			int num2 = this.usedRange.Columns.Count + this.usedRange.Column - 1;
+			int usedRowCnt = this.usedRange.Rows.Count + this.usedRange.Row - 1;
+			int usedLineCnt = this.usedRange.Columns.Count + this.usedRange.Column - 1;
 			// Rows are read in blocks, and wide sheets get shorter blocks so one block holds about
 			// iMaxRow x iMaxLine cells. With 600 columns, adjust is (600 - 1) / 256 + 1 = 3, so
 			// each block has 10000 / 3 = 3333 rows.
-			int num3 = (num2 - 1) / this.iMaxLine + 1;
+			int adjust = (usedLineCnt - 1) / this.iMaxLine + 1;
 			// Needs iMaxRow to be at least adjust. Otherwise this is 0, i never advances and the
 			// loop does not end.
-			int num4 = this.iMaxRow / num3;
-			string excelLines = DataUtil.GetExcelLines(excelSheetData.startLine - 1);
-			string excelLines2 = DataUtil.GetExcelLines(excelSheetData.startLine - 1 + (num2 - 1));
-			LogUtil.Debug("analyzeMaxRow=[" + num4 + "]", false);
-			LogUtil.Debug("adjust=[" + num3 + "]", false);
+			int analyzeMaxRow = this.iMaxRow / adjust;
+			string startLineName = DataUtil.GetExcelLines(excelSheetData.startLine - 1);
+			string endLineName = DataUtil.GetExcelLines(excelSheetData.startLine - 1 + (usedLineCnt - 1));
+			LogUtil.Debug("analyzeMaxRow=[" + analyzeMaxRow + "]", false);
+			LogUtil.Debug("adjust=[" + adjust + "]", false);
 			LogUtil.Debug("iMaxRow=[" + this.iMaxRow + "]", false);
 			LogUtil.Debug("iMaxLine=[" + this.iMaxLine + "]", false);
-			int num5 = 0;
-			int num6 = 0;
-			List<object> list = new List<object>();
+			int validRow = 0;
+			int validLine = 0;
+			List<object> cellList = new List<object>();
 			int i = 0;
-			while (i < num)
+			while (i < usedRowCnt)
 			{
-				LogUtil.Debug(string.Concat(new object[]
-				{
-					"cnt / usedRowCnt=[",
-					i,
-					"/",
-					num,
-					"]"
-				}), false);
+				LogUtil.Debug("cnt / usedRowCnt=[" + i + "/" + usedRowCnt + "]", false);
 				// On cancel, the partly filled sheet data is returned without trimming, widths or
 				// release of the worksheet.
 				if (progressStatus.IsCancel)
 				{
 					return excelSheetData;
 				}
-				int num7 = 0;
-				string rangeString = excelLines + (i + 1).ToString();
-				string text;
+				int blockRowCnt = 0;
+				string startCell = startLineName + (i + 1).ToString();
+				string endCell;
 				// The last block is cut short at the last used row. With 7000 rows and blocks of
 				// 3333, the third block covers rows 6667 to 7000, which is 334 rows.
-				if (i + num4 > num)
+				if (i + analyzeMaxRow > usedRowCnt)
 				{
-					text = excelLines2 + num.ToString();
-					num7 = num - i;
+					endCell = endLineName + usedRowCnt.ToString();
+					blockRowCnt = usedRowCnt - i;
 				}
 				else
 				{
-					text = excelLines2 + (i + num4).ToString();
-					num7 = num4;
+					endCell = endLineName + (i + analyzeMaxRow).ToString();
+					blockRowCnt = analyzeMaxRow;
 				}
-				object[,] array;
+				object[,] blockData;
 				if (dispFormat == "False")
 				{
-					this.range = this.worksheet.get_Range(rangeString, text);
+					this.range = this.worksheet.get_Range(startCell, endCell);
 					// A single-cell range returns a scalar value, not an array, so it is wrapped
 					// in a 1x1 array to match the multi-cell case.
-					if (rangeString == text)
+					if (startCell == endCell)
 					{
-						array = new object[1, 1];
-						array[0, 0] = ((this.range.get_Value(Type.Missing) != null) ? this.range.get_Value(Type.Missing).ToString() : string.Empty);
+						blockData = new object[1, 1];
+						blockData[0, 0] = ((this.range.get_Value(Type.Missing) != null) ? this.range.get_Value(Type.Missing).ToString() : string.Empty);
 					}
 					else
 					{
 						// Range values come back as a 1-based array. That is why the read loop
 						// below adds 1 to both indexes in this branch.
-						array = (object[,])this.range.get_Value(Type.Missing);
+						blockData = (object[,])this.range.get_Value(Type.Missing);
 					}
 				}
 				else
@@ -380,18 +369,18 @@ namespace info.valdarix.Common.api
 					// With display formatting, each cell's shown Text is read one by one, walking
 					// right with Next. This is much slower, which is why this mode uses the
 					// smaller row limit.
-					array = new object[num7, num2];
-					for (int j = 0; j < num7; j++)
+					blockData = new object[blockRowCnt, usedLineCnt];
+					for (int j = 0; j < blockRowCnt; j++)
 					{
 						if (progressStatus.IsCancel)
 						{
 							return excelSheetData;
 						}
-						string rangeString2 = excelLines + (i + 1 + j).ToString();
-						this.range = this.worksheet.get_Range(rangeString2, Type.Missing);
-						for (int k = 0; k < num2; k++)
+						string rowStartCell = startLineName + (i + 1 + j).ToString();
+						this.range = this.worksheet.get_Range(rowStartCell, Type.Missing);
+						for (int k = 0; k < usedLineCnt; k++)
 						{
-							array[j, k] = this.range.Text;
+							blockData[j, k] = this.range.Text;
 							this.range = this.range.Next;
 						}
 					}
@@ -402,44 +391,43 @@ namespace info.valdarix.Common.api
 				}
 				// A null array ends reading, and the rows read so far are still trimmed and
 				// returned.
-				if (array == null)
+				if (blockData == null)
 				{
 					break;
 				}
-				for (int l = 0; l < num7; l++)
+				for (int l = 0; l < blockRowCnt; l++)
 				{
-					for (int m = 0; m < num2; m++)
+					for (int m = 0; m < usedLineCnt; m++)
 					{
-						object obj = null;
+						object cellValue = null;
 						// Only the bulk-read multi-cell path holds a 1-based array. The
 						// single-cell and per-cell paths are 0-based.
-						if (dispFormat == "False" && rangeString != text)
+						if (dispFormat == "False" && startCell != endCell)
 						{
-							obj = array[l + 1, m + 1];
+							cellValue = blockData[l + 1, m + 1];
 						}
 						else
 						{
-							obj = array[l, m];
+							cellValue = blockData[l, m];
 						}
 						// Tracks the last row and the rightmost column that hold a non-empty
 						// value, so trailing blank rows and columns can be trimmed.
-						if (obj != null && !string.IsNullOrEmpty(obj.ToString()))
+						if (cellValue != null && !string.IsNullOrEmpty(cellValue.ToString()))
 						{
-							num5 = i + l + 1;
-							if (num6 < m + 1)
+							validRow = i + l + 1;
+							if (validLine < m + 1)
 							{
-								num6 = m + 1;
+								validLine = m + 1;
 							}
 						}
 						// Every cell is added, blanks included, so the flat list stays row-major
-						// with num2 items per row.
-						list.Add(obj);
+						// with usedLineCnt items per row.
+						cellList.Add(cellValue);
 					}
 				}
-				i += num4;
-				continue;
+				i += analyzeMaxRow;
 			}
-			excelSheetData.rngData = this.dataUtil.TrimingData(list, num, num2, num5, num6);
+			excelSheetData.rngData = this.dataUtil.TrimingData(cellList, usedRowCnt, usedLineCnt, validRow, validLine);
 			if (excelSheetData.rngData != null)
 			{
 				excelSheetData.rowCnt = excelSheetData.rngData.GetUpperBound(0) - excelSheetData.rngData.GetLowerBound(0) + 1;
@@ -448,20 +436,20 @@ namespace info.valdarix.Common.api
 			excelSheetData.lineWidth = new List<double>();
 			// Column widths are taken from row 1 of the sheet, one for each trimmed column, as the
 			// data is read from A1.
-			for (int n = excelSheetData.startLine; n < excelSheetData.startLine + excelSheetData.lineCnt; n++)
+			for (int line = excelSheetData.startLine; line < excelSheetData.startLine + excelSheetData.lineCnt; line++)
 			{
-				double item = (double)this.worksheet.Cells[1, n].Width;
-				excelSheetData.lineWidth.Add(item);
+				double width = (double)this.worksheet.Cells[1, line].Width;
+				excelSheetData.lineWidth.Add(width);
 			}
 			// Row heights are read only when IsAnalyzeRow is set, because reading them costs one
 			// COM call per row.
 			if (this.IsAnalyzeRow)
 			{
 				excelSheetData.rowHeight = new List<double>();
-				for (int num8 = excelSheetData.startRow; num8 < excelSheetData.startRow + excelSheetData.rowCnt; num8++)
+				for (int row = excelSheetData.startRow; row < excelSheetData.startRow + excelSheetData.rowCnt; row++)
 				{
-					double item2 = (double)this.worksheet.Cells[num8, 1].Height;
-					excelSheetData.rowHeight.Add(item2);
+					double height = (double)this.worksheet.Cells[row, 1].Height;
+					excelSheetData.rowHeight.Add(height);
 				}
 			}
 			else
@@ -499,15 +487,13 @@ namespace info.valdarix.Common.api
 			excelSheetShapeDataList.Name = this.worksheet.Name;
 			// Group membership is recorded before ungrouping. After UnGroupShape, the group names
 			// no longer exist on the sheet.
-			List<ShapeInfo> list = this.GetShapeInfo(this.worksheet);
+			List<ShapeInfo> shapeInfoList = this.GetShapeInfo(this.worksheet);
 			// This ungroups shapes in the workbook itself, so nested text shapes can be enumerated
 			// as top-level shapes.
 			this.UnGroupShape(this.worksheet);
 			this.shapes = this.worksheet.Shapes;
-			IEnumerator enumerator = this.shapes.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (object obj in this.shapes)
 			{
-				object obj = enumerator.Current;
 				try
 				{
 					this.shape = (Microsoft.Office.Interop.Excel.Shape)obj;
@@ -519,7 +505,7 @@ namespace info.valdarix.Common.api
 					{
 						string sName = this.shape.Name;
 						string text = this.shape.TextFrame.Characters(Type.Missing, Type.Missing).Text;
-						ShapeInfo shapeInfo = Enumerable.FirstOrDefault<ShapeInfo>(Enumerable.Where<ShapeInfo>(list, (ShapeInfo x) => x.Name == sName));
+						ShapeInfo shapeInfo = shapeInfoList.Where(x => x.Name == sName).FirstOrDefault();
 						string parentName = (shapeInfo != null) ? shapeInfo.ParentName : string.Empty;
 						excelSheetShapeDataList.AddShapeData(0, sName, text, parentName);
 					}
@@ -549,30 +535,30 @@ namespace info.valdarix.Common.api
 
 		public ExcelCellData GetCellData(string sheetName, int x, int y)
 		{
-			int intByExcelShName = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
-			this.worksheet = this.workbook.Sheets[intByExcelShName];
+			int sheetIdx = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
+			this.worksheet = this.workbook.Sheets[sheetIdx];
 			this.range = this.worksheet.Cells[y + 1, x + 1];
 			string text = this.range.Text;
 			object value = this.range.get_Value(Type.Missing);
-			string result = this.range.NumberFormat;
-			return new ExcelCellData(text, value, result);
+			string numberFormat = this.range.NumberFormat;
+			return new ExcelCellData(text, value, numberFormat);
 		}
 
 		public FontText GetCellFontData(string sheetName, int x, int y)
 		{
 			FontText fontText = new FontText();
-			int intByExcelShName = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
-			this.worksheet = this.workbook.Sheets[intByExcelShName];
+			int sheetIdx = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
+			this.worksheet = this.workbook.Sheets[sheetIdx];
 			this.range = this.worksheet.Cells[y + 1, x + 1];
 			// Interior.Color is an OLE BGR value, so it is converted through ColorTranslator and
 			// not read as ARGB.
 			int ole = (int)this.range.Interior.Color;
 			fontText.BgColor = ColorTranslator.FromOle(ole);
 			Console.WriteLine(string.Format("#{0:X2}{1:X2}{2:X2}", fontText.BgColor.R, fontText.BgColor.G, fontText.BgColor.B));
-			object obj = this.range.get_Value(XlRangeValueDataType.xlRangeValueDefault);
-			if (obj != null)
+			object value = this.range.get_Value(XlRangeValueDataType.xlRangeValueDefault);
+			if (value != null)
 			{
-				if (!this.range.HasFormula && obj.GetType() == typeof(string))
+				if (!this.range.HasFormula && value.GetType() == typeof(string))
 				{
 					// Per-character colour and strikethrough are read only for literal strings.
 					// Formulas and non-string values fall back to plain text.
@@ -595,17 +581,15 @@ namespace info.valdarix.Common.api
 
 		public ExcelCellData GetShapeData(string sheetName, string shapeName, bool isUnGroup)
 		{
-			int intByExcelShName = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
-			this.worksheet = this.workbook.Sheets[intByExcelShName];
+			int sheetIdx = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
+			this.worksheet = this.workbook.Sheets[sheetIdx];
 			if (isUnGroup)
 			{
 				this.UnGroupShape(this.worksheet);
 			}
 			this.shapes = this.worksheet.Shapes;
-			IEnumerator enumerator = this.shapes.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (object obj in this.shapes)
 			{
-				object obj = enumerator.Current;
 				try
 				{
 					this.shape = (Microsoft.Office.Interop.Excel.Shape)obj;
@@ -626,13 +610,11 @@ namespace info.valdarix.Common.api
 		public FontText GetShapeFontData(string sheetName, string shapeName)
 		{
 			FontText fontText = new FontText();
-			int intByExcelShName = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
-			this.worksheet = this.workbook.Sheets[intByExcelShName];
+			int sheetIdx = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
+			this.worksheet = this.workbook.Sheets[sheetIdx];
 			this.shapes = this.worksheet.Shapes;
-			IEnumerator enumerator = this.shapes.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (object obj in this.shapes)
 			{
-				object obj = enumerator.Current;
 				try
 				{
 					this.shape = (Microsoft.Office.Interop.Excel.Shape)obj;
@@ -642,9 +624,9 @@ namespace info.valdarix.Common.api
 						Characters characters = textFrame.Characters(Type.Missing, Type.Missing);
 						for (int i = 0; i < characters.Text.Length; i++)
 						{
-							Characters characters2 = textFrame.Characters(i + 1, 1);
-							Color color = ColorTranslator.FromOle((int)characters2.Font.Color);
-							fontText.AddChar(characters2.Text, color, characters2.Font.Strikethrough);
+							Characters character = textFrame.Characters(i + 1, 1);
+							Color color = ColorTranslator.FromOle((int)character.Font.Color);
+							fontText.AddChar(character.Text, color, character.Font.Strikethrough);
 						}
 						break;
 					}
@@ -660,8 +642,8 @@ namespace info.valdarix.Common.api
 
 		public void UpdateCellData(string sheetName, int x, int y, object data, ExcelCellData nowData)
 		{
-			int intByExcelShName = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
-			this.worksheet = this.workbook.Sheets[intByExcelShName];
+			int sheetIdx = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
+			this.worksheet = this.workbook.Sheets[sheetIdx];
 			this.range = this.worksheet.Cells[y + 1, x + 1];
 			double num = 0.0;
 			// If the cell holds a number and the new text parses as a number, it is written as a
@@ -679,13 +661,11 @@ namespace info.valdarix.Common.api
 
 		public void UpdateShapeData(string sheetName, string shapeName, string data, ExcelCellData nowData)
 		{
-			int intByExcelShName = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
-			this.worksheet = this.workbook.Sheets[intByExcelShName];
+			int sheetIdx = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
+			this.worksheet = this.workbook.Sheets[sheetIdx];
 			this.shapes = this.worksheet.Shapes;
-			IEnumerator enumerator = this.shapes.GetEnumerator();
-			while (enumerator.MoveNext())
+			foreach (object obj in this.shapes)
 			{
-				object obj = enumerator.Current;
 				try
 				{
 					this.shape = (Microsoft.Office.Interop.Excel.Shape)obj;
@@ -723,11 +703,11 @@ namespace info.valdarix.Common.api
 				{
 					application = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
 				}
-				string fileName2 = Path.GetFileName(fileName);
+				string bookName = Path.GetFileName(fileName);
 				// An open workbook is matched by file name only, and Workbooks is 1-based.
 				for (int j = 0; j < application.Workbooks.Count; j++)
 				{
-					if (application.Workbooks[j + 1].Name == fileName2)
+					if (application.Workbooks[j + 1].Name == bookName)
 					{
 						workbook = application.Workbooks[j + 1];
 						break;
@@ -743,7 +723,7 @@ namespace info.valdarix.Common.api
 				workbook.Activate();
 				if (sheetName != null)
 				{
-					bool flag = false;
+					bool isFound = false;
 					sheets = workbook.Sheets;
 					for (int i = 0; i < sheets.Count; i++)
 					{
@@ -752,12 +732,12 @@ namespace info.valdarix.Common.api
 							worksheet = sheets[i + 1];
 							if (worksheet.Name == sheetName)
 							{
-								flag = true;
+								isFound = true;
 								break;
 							}
 						}
 					}
-					if (flag)
+					if (isFound)
 					{
 						worksheet.Activate();
 						// A cell is selected only when a row or a column is given. The -1 default
@@ -824,10 +804,10 @@ namespace info.valdarix.Common.api
 					application = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
 				}
 				application.Visible = true;
-				string fileName2 = Path.GetFileName(fileName);
+				string bookName = Path.GetFileName(fileName);
 				for (int j = 0; j < application.Workbooks.Count; j++)
 				{
-					if (application.Workbooks[j + 1].Name == fileName2)
+					if (application.Workbooks[j + 1].Name == bookName)
 					{
 						workbook = application.Workbooks[j + 1];
 						break;
@@ -838,7 +818,7 @@ namespace info.valdarix.Common.api
 					workbook = application.Workbooks.Open(fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 				}
 				workbook.Activate();
-				bool flag = false;
+				bool isFound = false;
 				sheets = workbook.Sheets;
 				for (int i = 0; i < sheets.Count; i++)
 				{
@@ -847,39 +827,37 @@ namespace info.valdarix.Common.api
 						worksheet = sheets[i + 1];
 						if (worksheet.Name == sheetName)
 						{
-							flag = true;
+							isFound = true;
 							break;
 						}
 					}
 				}
-				if (flag)
+				if (isFound)
 				{
 					worksheet.Activate();
-					bool flag2 = false;
+					bool isSelected = false;
 					// The group parent is selected first when there is one. If it is not found,
 					// the selection falls back to the shape itself.
 					if (!string.IsNullOrEmpty(grpParentName))
 					{
-						foreach (object obj in worksheet.Shapes)
+						foreach (Microsoft.Office.Interop.Excel.Shape parentShape in worksheet.Shapes)
 						{
-							Microsoft.Office.Interop.Excel.Shape shape2 = (Microsoft.Office.Interop.Excel.Shape)obj;
-							if (shape2.Name == grpParentName)
+							if (parentShape.Name == grpParentName)
 							{
-								shape2.Select(Type.Missing);
-								flag2 = true;
+								parentShape.Select(Type.Missing);
+								isSelected = true;
 								break;
 							}
 						}
 					}
-					if (!flag2)
+					if (!isSelected)
 					{
-						foreach (object obj2 in worksheet.Shapes)
+						foreach (Microsoft.Office.Interop.Excel.Shape targetShape in worksheet.Shapes)
 						{
-							Microsoft.Office.Interop.Excel.Shape shape3 = (Microsoft.Office.Interop.Excel.Shape)obj2;
-							if (shape3.Name == shapeName)
+							if (targetShape.Name == shapeName)
 							{
-								shape3.Select(Type.Missing);
-								flag2 = true;
+								targetShape.Select(Type.Missing);
+								isSelected = true;
 								break;
 							}
 						}
@@ -940,10 +918,10 @@ namespace info.valdarix.Common.api
 				{
 					application = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
 				}
-				string fileName2 = Path.GetFileName(fileName);
+				string bookName = Path.GetFileName(fileName);
 				for (int j = 0; j < application.Workbooks.Count; j++)
 				{
-					if (application.Workbooks[j + 1].Name == fileName2)
+					if (application.Workbooks[j + 1].Name == bookName)
 					{
 						workbook = application.Workbooks[j + 1];
 						break;
@@ -954,7 +932,7 @@ namespace info.valdarix.Common.api
 					workbook = application.Workbooks.Open(fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
 				}
 				workbook.Activate();
-				bool flag = false;
+				bool isFound = false;
 				sheets = workbook.Sheets;
 				for (int i = 0; i < sheets.Count; i++)
 				{
@@ -963,12 +941,12 @@ namespace info.valdarix.Common.api
 						worksheet = sheets[i + 1];
 						if (worksheet.Name == sheetName)
 						{
-							flag = true;
+							isFound = true;
 							break;
 						}
 					}
 				}
-				if (flag)
+				if (isFound)
 				{
 					worksheet.Activate();
 					foreach (ResultRangeData resultRangeData in rangeList)
@@ -1066,15 +1044,15 @@ namespace info.valdarix.Common.api
 			this.worksheet.Select(Type.Missing);
 			this.SetExcelData(data1);
 			this.SetColWidth(columnWidthList);
-			int num = 1;
+			int row = 1;
 			foreach (FontText fontText in fontTextList)
 			{
 				// Row 1 holds headers, so the font text starts at row 2. A null entry still moves
 				// down one row.
-				num++;
+				row++;
 				if (fontText != null)
 				{
-					this.range = this.worksheet.Cells[num, iCol];
+					this.range = this.worksheet.Cells[row, iCol];
 					this.range.set_Value(Type.Missing, fontText.GetText());
 					for (int i = 0; i < this.range.get_Characters(Type.Missing, Type.Missing).Text.Length; i++)
 					{
@@ -1097,26 +1075,26 @@ namespace info.valdarix.Common.api
 
 		public void CopyRowData(int destRow, string sheetNm, decimal srcRow)
 		{
-			Range range = null;
-			Range range2 = null;
+			Range srcRange = null;
+			Range destRange = null;
 			try
 			{
-				int intByExcelShName = this.GetIntByExcelShName(sheetNm, this.workbook.Sheets);
-				this.worksheet = this.workbook.Sheets[intByExcelShName];
+				int sheetIdx = this.GetIntByExcelShName(sheetNm, this.workbook.Sheets);
+				this.worksheet = this.workbook.Sheets[sheetIdx];
 				// The source row is 0-based and converted to the 1-based row number here.
-				range = this.worksheet.Rows[srcRow + 1M, Type.Missing];
-				range2 = this.copyWorksheet.Rows[destRow + 1, Type.Missing];
-				range.Copy(range2);
+				srcRange = this.worksheet.Rows[srcRow + 1M, Type.Missing];
+				destRange = this.copyWorksheet.Rows[destRow + 1, Type.Missing];
+				srcRange.Copy(destRange);
 			}
 			finally
 			{
-				if (range != null)
+				if (srcRange != null)
 				{
-					Marshal.ReleaseComObject(range);
+					Marshal.ReleaseComObject(srcRange);
 				}
-				if (range2 != null)
+				if (destRange != null)
 				{
-					Marshal.ReleaseComObject(range2);
+					Marshal.ReleaseComObject(destRange);
 				}
 			}
 		}
@@ -1128,20 +1106,20 @@ namespace info.valdarix.Common.api
 
 		public void ActiveExcelSheet(string sheetName)
 		{
-			int intByExcelShName = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
-			this.worksheet = this.workbook.Sheets[intByExcelShName];
+			int sheetIdx = this.GetIntByExcelShName(sheetName, this.workbook.Sheets);
+			this.worksheet = this.workbook.Sheets[sheetIdx];
 			this.worksheet.Select(Type.Missing);
 		}
 
 		private void SetExcelData(object[,] data)
 		{
-			string excelLines = DataUtil.GetExcelLines(0);
+			string startLineName = DataUtil.GetExcelLines(0);
 			// GetUpperBound gives the last 0-based index, so the range covers every column and row
 			// of data starting at A1.
-			string excelLines2 = DataUtil.GetExcelLines(data.GetUpperBound(1));
-			string rangeString = excelLines + "1";
-			string rangeString2 = excelLines2 + (data.GetUpperBound(0) + 1).ToString();
-			this.range = this.worksheet.get_Range(rangeString, rangeString2);
+			string endLineName = DataUtil.GetExcelLines(data.GetUpperBound(1));
+			string startCell = startLineName + "1";
+			string endCell = endLineName + (data.GetUpperBound(0) + 1).ToString();
+			this.range = this.worksheet.get_Range(startCell, endCell);
 			this.range.set_Value(Type.Missing, data);
 		}
 
@@ -1158,61 +1136,61 @@ namespace info.valdarix.Common.api
 		public int GetAnalyzeMaxRow(object[,] data)
 		{
 			// Same block size rule as GetSheetData, applied to data that is already in memory.
-			int result = (this.GetUsedLineCnt(data) - 1) / this.iMaxLine + 1;
-			int result2 = this.iMaxRow / result;
-			LogUtil.Debug("analyzeMaxRow=[" + result2 + "]", false);
-			LogUtil.Debug("adjust=[" + result + "]", false);
+			int adjust = (this.GetUsedLineCnt(data) - 1) / this.iMaxLine + 1;
+			int analyzeMaxRow = this.iMaxRow / adjust;
+			LogUtil.Debug("analyzeMaxRow=[" + analyzeMaxRow + "]", false);
+			LogUtil.Debug("adjust=[" + adjust + "]", false);
 			LogUtil.Debug("iMaxRow=[" + this.iMaxRow + "]", false);
 			LogUtil.Debug("iMaxLine=[" + this.iMaxLine + "]", false);
-			return result2;
+			return analyzeMaxRow;
 		}
 
 		public void SetExcelData2(object[,] data, int cnt, int analyzeMaxRow, bool isText = false)
 		{
 			int usedRowCnt = this.GetUsedRowCnt(data);
 			int usedLineCnt = this.GetUsedLineCnt(data);
-			string excelLines = DataUtil.GetExcelLines(0);
-			string excelLines2 = DataUtil.GetExcelLines(usedLineCnt - 1);
-			string rangeString = excelLines + (cnt + 1).ToString();
-			string rangeString2 = string.Empty;
-			// Same block cut as when reading. The final block stops at usedRowCnt, and num gives
-			// its actual row count.
+			string startLineName = DataUtil.GetExcelLines(0);
+			string endLineName = DataUtil.GetExcelLines(usedLineCnt - 1);
+			string startCell = startLineName + (cnt + 1).ToString();
+			string endCell = string.Empty;
+			// Same block cut as when reading. The final block stops at usedRowCnt, and blockRowCnt
+			// gives its actual row count.
 			if (cnt + analyzeMaxRow > usedRowCnt)
 			{
-				rangeString2 = excelLines2 + usedRowCnt.ToString();
+				endCell = endLineName + usedRowCnt.ToString();
 			}
 			else
 			{
-				rangeString2 = excelLines2 + (cnt + analyzeMaxRow).ToString();
+				endCell = endLineName + (cnt + analyzeMaxRow).ToString();
 			}
-			int num = 0;
+			int blockRowCnt = 0;
 			if (cnt + analyzeMaxRow > usedRowCnt)
 			{
-				num = usedRowCnt - cnt;
+				blockRowCnt = usedRowCnt - cnt;
 			}
 			else
 			{
-				num = analyzeMaxRow;
+				blockRowCnt = analyzeMaxRow;
 			}
-			object[,] array = this.GetAnalyzeBetweenData(data, cnt, num);
-			this.range = this.worksheet.get_Range(rangeString, rangeString2);
+			object[,] blockData = this.GetAnalyzeBetweenData(data, cnt, blockRowCnt);
+			this.range = this.worksheet.get_Range(startCell, endCell);
 			if (isText)
 			{
 				// The number format is set before the value, so text that looks like a number or a
 				// date is kept as text.
 				this.range.NumberFormat = "@";
 			}
-			this.range.set_Value(Type.Missing, array);
+			this.range.set_Value(Type.Missing, blockData);
 		}
 
 		private void SetColWidth(List<int> colWidth)
 		{
 			// Incoming widths are scaled by 0.15 into column-width units. A width of 200 becomes
 			// (int)30.0 = 30.
-			double num = 0.15;
+			double widthRate = 0.15;
 			for (int i = 0; i < colWidth.Count; i++)
 			{
-				this.worksheet.Columns[i + 1, Type.Missing].ColumnWidth = (int)(colWidth[i] * num);
+				this.worksheet.Columns[i + 1, Type.Missing].ColumnWidth = (int)(colWidth[i] * widthRate);
 			}
 		}
 
@@ -1255,61 +1233,58 @@ namespace info.valdarix.Common.api
 
 		private List<ShapeInfo> GetShapeInfo(Microsoft.Office.Interop.Excel.Worksheet sheet)
 		{
-			List<ShapeInfo> list = new List<ShapeInfo>();
-			foreach (object obj in sheet.Shapes)
+			List<ShapeInfo> shapeInfoList = new List<ShapeInfo>();
+			foreach (Microsoft.Office.Interop.Excel.Shape shape in sheet.Shapes)
 			{
-				Microsoft.Office.Interop.Excel.Shape shape = (Microsoft.Office.Interop.Excel.Shape)obj;
 				if (shape.Type == MsoShapeType.msoGroup)
 				{
 					List<ShapeInfo> shapeInfo = this.GetShapeInfo(shape, shape.Name);
-					list.AddRange(shapeInfo);
+					shapeInfoList.AddRange(shapeInfo);
 				}
 				// Group shapes are listed as well as their children. Top-level shapes get no
 				// parent name.
 				ShapeInfo item = new ShapeInfo(shape.Name);
-				list.Add(item);
+				shapeInfoList.Add(item);
 			}
-			return list;
+			return shapeInfoList;
 		}
 
 		private List<ShapeInfo> GetShapeInfo(Microsoft.Office.Interop.Excel.Shape shape, string parentName)
 		{
-			List<ShapeInfo> list = new List<ShapeInfo>();
-			foreach (object obj in shape.GroupItems)
+			List<ShapeInfo> shapeInfoList = new List<ShapeInfo>();
+			foreach (Microsoft.Office.Interop.Excel.Shape groupItem in shape.GroupItems)
 			{
-				Microsoft.Office.Interop.Excel.Shape shape2 = (Microsoft.Office.Interop.Excel.Shape)obj;
-				if (shape2.Type == MsoShapeType.msoGroup)
+				if (groupItem.Type == MsoShapeType.msoGroup)
 				{
 					// Nested groups keep the name of the outermost group as the parent, not the
 					// name of the inner group.
-					List<ShapeInfo> shapeInfo = this.GetShapeInfo(shape2, parentName);
-					list.AddRange(shapeInfo);
+					List<ShapeInfo> shapeInfo = this.GetShapeInfo(groupItem, parentName);
+					shapeInfoList.AddRange(shapeInfo);
 				}
-				ShapeInfo item = new ShapeInfo(shape2.Name, parentName);
-				list.Add(item);
+				ShapeInfo item = new ShapeInfo(groupItem.Name, parentName);
+				shapeInfoList.Add(item);
 			}
-			return list;
+			return shapeInfoList;
 		}
 
 		private void UnGroupShape(Microsoft.Office.Interop.Excel.Worksheet sheet)
 		{
 			// Ungrouping is repeated because it may expose groups that were nested inside. Each
 			// pass removes one level, up to 100 levels.
-			for (int num = 0; num < 100; num++)
+			for (int i = 0; i < 100; i++)
 			{
-				bool flag = false;
+				bool isUngrouped = false;
 				// The shape collection changes while it is being ungrouped. After such a change,
 				// the next pass enumerates it fresh.
-				foreach (object obj in sheet.Shapes)
+				foreach (Microsoft.Office.Interop.Excel.Shape shape in sheet.Shapes)
 				{
-					Microsoft.Office.Interop.Excel.Shape shape = (Microsoft.Office.Interop.Excel.Shape)obj;
 					if (shape.Type == MsoShapeType.msoGroup)
 					{
 						shape.Ungroup();
-						flag = true;
+						isUngrouped = true;
 					}
 				}
-				if (!flag)
+				if (!isUngrouped)
 				{
 					return;
 				}
@@ -1318,16 +1293,16 @@ namespace info.valdarix.Common.api
 
 		private object[,] GetAnalyzeBetweenData(object[,] data, int startRow, int cnt)
 		{
-			int num = data.GetUpperBound(1) + 1;
-			object[,] array = new object[cnt, num];
+			int lineCnt = data.GetUpperBound(1) + 1;
+			object[,] betweenData = new object[cnt, lineCnt];
 			for (int i = 0; i < cnt; i++)
 			{
-				for (int j = 0; j < num; j++)
+				for (int j = 0; j < lineCnt; j++)
 				{
-					array[i, j] = data[i + startRow, j];
+					betweenData[i, j] = data[i + startRow, j];
 				}
 			}
-			return array;
+			return betweenData;
 		}
 
 		private Microsoft.Office.Interop.Excel.Application excelApp;
