@@ -42,7 +42,7 @@ namespace info.valdarix.Common.api
             {
                 // Creates Word through its COM class ID instead of a referenced constructor;
                 // failure is logged and reported as false rather than thrown.
-                app = (Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid(string.Format("000209FF-0000-0000-C000-000000000046"))));
+                app = (Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
                 return true;
             }
             catch (Exception ex)
@@ -141,13 +141,11 @@ namespace info.valdarix.Common.api
         /// </summary>
         public List<string> GetString()
         {
-            int j = 1;
             List<string>sl = new List<string>();
             foreach (Paragraph p in doc.Content.Paragraphs)
             {
                 range_ = p.Range;
                 sl.Add( CutOffUnUsedChar(range_.Text));
-                j++;
             }
             return sl;
         }
@@ -355,8 +353,8 @@ namespace info.valdarix.Common.api
             {
                 if(shape_.Type == MsoShapeType.msoGroup)
                 {
-                    List<ShapeInfo> groupInfoList01 = getGroupShapeInfo(shape_, shape_.Name);
-                    shapeInfoList.AddRange(groupInfoList01);
+                    List<ShapeInfo> groupInfoList = getGroupShapeInfo(shape_, shape_.Name);
+                    shapeInfoList.AddRange(groupInfoList);
                 }
                 // A group adds its members first and then its own entry with no parent name.
                 var shapeInfo = new ShapeInfo(shape_.Name);
@@ -374,8 +372,8 @@ namespace info.valdarix.Common.api
                 {
                     // Nested groups pass the outermost group's name down, so every member records
                     // the top-level group as its parent.
-                    List<ShapeInfo> groupInfoList01 = this.getGroupShapeInfo(shape_, parentName);
-                    groupShapeInfoList.AddRange(groupInfoList01);
+                    List<ShapeInfo> groupInfoList = this.getGroupShapeInfo(shape_, parentName);
+                    groupShapeInfoList.AddRange(groupInfoList);
                 }
                 var shapeInfo = new ShapeInfo(shape_.Name, parentName);
                 groupShapeInfoList.Add(shapeInfo);
@@ -392,16 +390,16 @@ namespace info.valdarix.Common.api
             // on the next pass, hence the loop, capped at 100 passes.
             for (int i = 0; i < 100; i ++) // memo : 無限ループ回避（上限100）
             {
-                bool flg_manuall_exec = false;
+                bool isUngrouped = false;
                 foreach (Shape shape in doc.Shapes)
                 {
                     if (shape.Type == MsoShapeType.msoGroup)
                     {
                         shape.Ungroup();
-                        flg_manuall_exec = true;
+                        isUngrouped = true;
                     }
                 }
-                if (!flg_manuall_exec) { break; }
+                if (!isUngrouped) { break; }
             }
         }
 
@@ -411,7 +409,7 @@ namespace info.valdarix.Common.api
         {
             // Line feeds are dropped first, then each control character is mapped to a line feed
             // and dropped too, so the result holds no control characters.
-            string result = chara.ToString().Replace("\n", string.Empty);
+            string result = chara.Replace("\n", string.Empty);
             foreach (char charaCode in charaCodes)
             {
                 result = result.Replace(charaCode, '\n');
@@ -423,7 +421,7 @@ namespace info.valdarix.Common.api
         // ▼使用している文字以外を削除して返却する
         private string CutOffDataChar(string chara)
         {
-            string result = chara.ToString();
+            string result = chara;
             foreach (char charaCode in charaCodesNotNewLine)
             {
                 // Control characters become '\0' first, so the string length stays the same until

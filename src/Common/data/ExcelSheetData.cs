@@ -139,7 +139,7 @@ namespace info.valdarix.Common.data {
 		public List<double> lineWidth {
 			get {
 				if(IsUnDispNoTarget) {
-					List<double> disp = new System.Collections.Generic.List<double>();
+					List<double> disp = new List<double>();
 					foreach(double width in this.lineWidth1) {
 						if(width != 0) {
 							disp.Add(width);
@@ -216,7 +216,7 @@ namespace info.valdarix.Common.data {
 				// lineWidth needs at least lineCnt entries. Example: widths 8, 0, 5 give
 				// ExcelLineIdxMap 0, 2 and DispLineIdxMap 0, -1, 1.
 				if(lineWidth1[i] == 0.0) {
-					DispLineIdxMap.Add((int)NO_DATA);
+					DispLineIdxMap.Add(NO_DATA);
 					continue;
 				}
 				ExcelLineIdxMap.Add(i);
@@ -235,7 +235,7 @@ namespace info.valdarix.Common.data {
 				// A null rowHeight keeps every row; when it is set, it needs at least rowCnt
 				// entries.
 				if(this.rowHeight != null && this.rowHeight[r] == 0.0) {
-					DispRowIdxMap.Add((int)NO_DATA);
+					DispRowIdxMap.Add(NO_DATA);
 					continue;
 				}
 				ExcelRowIdxMap.Add(r);
@@ -255,7 +255,7 @@ namespace info.valdarix.Common.data {
 			// by lineCnt1 in size.
 			for(int r = 0; r < rowCnt1; r++) {
 				for(int c = 0; c < lineCnt1; c++) {
-					if(DispRowIdxMap[r] != (int)NO_DATA && DispLineIdxMap[c] != (int)NO_DATA) {
+					if(DispRowIdxMap[r] != NO_DATA && DispLineIdxMap[c] != NO_DATA) {
 						dispData[DispRowIdxMap[r], DispLineIdxMap[c]] = rngData1[r, c];
 					}
 				}
@@ -288,7 +288,7 @@ namespace info.valdarix.Common.data {
 		/// </summary>
 		/// <returns></returns>
 		public List<int> ChangeDispLineList(int[] list) {
-			System.Collections.Generic.List<int> ret = new System.Collections.Generic.List<int>();
+			List<int> ret = new List<int>();
 
 			for(int i = 0; i < list.Length; i++) {
 				// list holds raw column indexes. Hidden ones are dropped, so the result can be
@@ -308,7 +308,7 @@ namespace info.valdarix.Common.data {
 		/// </summary>
 		/// <returns></returns>
 		public List<int> ChangeDispRowList(int[] list) {
-			System.Collections.Generic.List<int> ret = new System.Collections.Generic.List<int>();
+			List<int> ret = new List<int>();
 
 			for(int i = 0; i < list.Length; i++) {
 				// Same rules as ChangeDispLineList, applied to rows.

@@ -544,7 +544,7 @@ namespace info.valdarix.Common.data
 
         public override string ToString()
         {
-            string rtn = string.Empty; ;
+            string rtn = string.Empty;
             foreach (SettingData set in settings)
             {
                 rtn += "[key=\"" + set.Key + "\" value=\"" + set.Value + "\"]\n";
