@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using info.valdarix.Common.data;
 
 namespace info.valdarix.MiroVel.data
 {
@@ -23,24 +24,24 @@ namespace info.valdarix.MiroVel.data
             SetConfigOrder();
             if (File.Exists(_CONFIG_NAME))
             {
-                info.valdarix.Common.data.GarlariaConfig.Instance().ReadConfig(_CONFIG_NAME);
+                GarlariaConfig.Instance().ReadConfig(_CONFIG_NAME);
                 errMsg = CheckConfig();
 
                 if (errMsg == null)
                 {
-                    info.valdarix.Common.data.GarlariaConfig.Instance().CopyLoadSettingData();
+                    GarlariaConfig.Instance().CopyLoadSettingData();
                 }
                 else
                 {
-                    errMsg = string.Format(info.valdarix.Common.data.GarlariaConst.MESSAGE.E0020, errMsg);
+                    errMsg = string.Format(GarlariaConst.MESSAGE.E0020, errMsg);
                     Console.WriteLine(errMsg);
                 }
             }
             else
             {
                 // Marked to be saved, so the first start writes the defaults to the file.
-                info.valdarix.Common.data.GarlariaConfig.Instance().Saved = true;
-                info.valdarix.Common.data.GarlariaConfig.Instance().WriteConfig(_CONFIG_NAME);
+                GarlariaConfig.Instance().Saved = true;
+                GarlariaConfig.Instance().WriteConfig(_CONFIG_NAME);
             }
             return errMsg;
         }
@@ -49,8 +50,8 @@ namespace info.valdarix.MiroVel.data
         public static void SaveConfig(bool isSave)
         {
             // Passing false skips the write entirely.
-            info.valdarix.Common.data.GarlariaConfig.Instance().Saved = isSave;
-            info.valdarix.Common.data.GarlariaConfig.Instance().WriteConfig(_CONFIG_NAME);
+            GarlariaConfig.Instance().Saved = isSave;
+            GarlariaConfig.Instance().WriteConfig(_CONFIG_NAME);
         }
 
 
@@ -59,23 +60,23 @@ namespace info.valdarix.MiroVel.data
 
             // Defaults used when the file is absent or does not hold these keys. Only Lang has an
             // order entry, so the other three are never read from or written to the file.
-            info.valdarix.Common.data.GarlariaConfig.Instance().settings.Add(new info.valdarix.Common.data.SettingData("TopPageUrl", "MiroVel/tooltop.shtml"));
-            info.valdarix.Common.data.GarlariaConfig.Instance().settings.Add(new info.valdarix.Common.data.SettingData("IsDebug", "False"));
-            info.valdarix.Common.data.GarlariaConfig.Instance().settings.Add(new info.valdarix.Common.data.SettingData("TopPageDispFlg", "True"));
-            info.valdarix.Common.data.GarlariaConfig.Instance().settings.Add(new info.valdarix.Common.data.SettingData("Lang", ""));
-            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
-                new info.valdarix.Common.data.SettingOrder(73, "Lang", 2, 0));
+            GarlariaConfig.Instance().settings.Add(new SettingData("TopPageUrl", "MiroVel/tooltop.shtml"));
+            GarlariaConfig.Instance().settings.Add(new SettingData("IsDebug", "False"));
+            GarlariaConfig.Instance().settings.Add(new SettingData("TopPageDispFlg", "True"));
+            GarlariaConfig.Instance().settings.Add(new SettingData("Lang", ""));
+            GarlariaConfig.Instance().orderList.Add(
+                new SettingOrder(73, "Lang", 2, 0));
 
-            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
-                new info.valdarix.Common.data.SettingOrder(74, "BackupSrcDir", 3, 10));
-            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
-                new info.valdarix.Common.data.SettingOrder(75, "BackupDestDir", 3, 10));
-            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
-                new info.valdarix.Common.data.SettingOrder(76, "BackupName", 3, 10));
-            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
-                new info.valdarix.Common.data.SettingOrder(77, "RestoreSrcDir", 3, 10));
-            info.valdarix.Common.data.GarlariaConfig.Instance().orderList.Add(
-                new info.valdarix.Common.data.SettingOrder(78, "RestoreDestDir", 3, 10));
+            GarlariaConfig.Instance().orderList.Add(
+                new SettingOrder(74, "BackupSrcDir", 3, 10));
+            GarlariaConfig.Instance().orderList.Add(
+                new SettingOrder(75, "BackupDestDir", 3, 10));
+            GarlariaConfig.Instance().orderList.Add(
+                new SettingOrder(76, "BackupName", 3, 10));
+            GarlariaConfig.Instance().orderList.Add(
+                new SettingOrder(77, "RestoreSrcDir", 3, 10));
+            GarlariaConfig.Instance().orderList.Add(
+                new SettingOrder(78, "RestoreDestDir", 3, 10));
 
         }
 
@@ -87,37 +88,37 @@ namespace info.valdarix.MiroVel.data
         }
 
         /// <summary>バックアップソースフォルダ</summary>
-        public static info.valdarix.Common.data.ListItem BackupSrcDir
+        public static ListItem BackupSrcDir
         {
             // 10 must match the Max of the SettingOrder with the same key, or list items beyond
             // the smaller bound are not loaded or saved.
-            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("BackupSrcDir", 10); }
-            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+            get { return GarlariaConfig.Instance().GetListItem("BackupSrcDir", 10); }
+            set { GarlariaConfig.Instance().SetListItem(value); }
         }
         /// <summary>バックアップ先フォルダ</summary>
-        public static info.valdarix.Common.data.ListItem BackupDestDir
+        public static ListItem BackupDestDir
         {
-            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("BackupDestDir", 10); }
-            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+            get { return GarlariaConfig.Instance().GetListItem("BackupDestDir", 10); }
+            set { GarlariaConfig.Instance().SetListItem(value); }
         }
         /// <summary>バックアップ名</summary>
-        public static info.valdarix.Common.data.ListItem BackupName
+        public static ListItem BackupName
         {
-            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("BackupName", 10); }
-            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+            get { return GarlariaConfig.Instance().GetListItem("BackupName", 10); }
+            set { GarlariaConfig.Instance().SetListItem(value); }
         }
 
         /// <summary>リストアソースフォルダ</summary>
-        public static info.valdarix.Common.data.ListItem RestoreSrcDir
+        public static ListItem RestoreSrcDir
         {
-            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("RestoreSrcDir", 10); }
-            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+            get { return GarlariaConfig.Instance().GetListItem("RestoreSrcDir", 10); }
+            set { GarlariaConfig.Instance().SetListItem(value); }
         }
         /// <summary>リストア</summary>
-        public static info.valdarix.Common.data.ListItem RestoreDestDir
+        public static ListItem RestoreDestDir
         {
-            get { return info.valdarix.Common.data.GarlariaConfig.Instance().GetListItem("RestoreDestDir", 10); }
-            set { info.valdarix.Common.data.GarlariaConfig.Instance().SetListItem(value); }
+            get { return GarlariaConfig.Instance().GetListItem("RestoreDestDir", 10); }
+            set { GarlariaConfig.Instance().SetListItem(value); }
         }
 
     }

@@ -1,12 +1,13 @@
 using System;
 using System.IO;
+using info.valdarix.Common.data;
 
 namespace info.valdarix.MiroVel.data
 {
     /// <summary>
     /// 各種定数を格納するクラス。
     /// </summary>
-    public class MiroVelConst : info.valdarix.Common.data.GarlariaConst
+    public class MiroVelConst : GarlariaConst
     {
         public MiroVelConst()
         {
@@ -21,25 +22,25 @@ namespace info.valdarix.MiroVel.data
             /// Only the exact, case-sensitive value "English" selects English; any other value,
             /// including null or "english", yields the Japanese text.
             /// </summary>
-            public static String LBL_BACKUP_SRC_DIR { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "BackupSrcDir" : "バックアップ対象フォルダ"; } }
-            public static String LBL_BACKUP_DEST_DIR { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "BackupDestDir" : "バックアップ先フォルダ"; } }
-            public static String LBL_BACKUP_NAME { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "BackupName" : "バックアップ名"; } }
-            public static String LBL_VERSION_DIR_NAME { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "VersionDirName" : "バージョンフォルダ名"; } }
-            public static String BTN_BACKUP { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "Backup" : "バックアップ"; } }
-            public static String TXT_BACKUP { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "Backup" : "バックアップ"; } }
-            public static String CHK_FULL_BACKUP { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "Full Backup" : "フルバックアップ"; } }
-            public static String CHK_INCLUDE_HIDDEN_FILE { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "Include Hidden File" : "隠しファイルを含める"; } }
+            public static String LBL_BACKUP_SRC_DIR { get { return GarlariaConst.Lang == "English" ? "BackupSrcDir" : "バックアップ対象フォルダ"; } }
+            public static String LBL_BACKUP_DEST_DIR { get { return GarlariaConst.Lang == "English" ? "BackupDestDir" : "バックアップ先フォルダ"; } }
+            public static String LBL_BACKUP_NAME { get { return GarlariaConst.Lang == "English" ? "BackupName" : "バックアップ名"; } }
+            public static String LBL_VERSION_DIR_NAME { get { return GarlariaConst.Lang == "English" ? "VersionDirName" : "バージョンフォルダ名"; } }
+            public static String BTN_BACKUP { get { return GarlariaConst.Lang == "English" ? "Backup" : "バックアップ"; } }
+            public static String TXT_BACKUP { get { return GarlariaConst.Lang == "English" ? "Backup" : "バックアップ"; } }
+            public static String CHK_FULL_BACKUP { get { return GarlariaConst.Lang == "English" ? "Full Backup" : "フルバックアップ"; } }
+            public static String CHK_INCLUDE_HIDDEN_FILE { get { return GarlariaConst.Lang == "English" ? "Include Hidden File" : "隠しファイルを含める"; } }
             /// <summary>
             /// The two texts differ in content: the Japanese one says a sequence number is assigned
             /// at backup time, while the English one only calls it an order number.
             /// </summary>
-            public static String LBL_NUMBER_COMMENT { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "※「xx」 is the order number " : "※「xx」は、バックアップ時に連番が採番されます。"; } }
-            public static String LBL_RESTORE_SRC_DIR { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "RestoreSrcDir" : "復元対象フォルダ"; } }
-            public static String LBL_RESTORE_DEST_DIR { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "RestoreDestDir" : "復元先フォルダ"; } }
-            public static String BTN_LOAD { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "Load" : "読込"; } }
-            public static String BTN_RESTORE { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "Restore" : "復元"; } }
-            public static String TXT_RESTORE { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "Restore" : "復元（リストア）"; } }
-            public static String MSG_HIDDEN_FILE { get { return info.valdarix.Common.data.GarlariaConst.Lang == "English" ? "Since there is a hidden attribute, it carries out the outside for processing." : "隠し属性があるため、処理対象外とします。"; } }
+            public static String LBL_NUMBER_COMMENT { get { return GarlariaConst.Lang == "English" ? "※「xx」 is the order number " : "※「xx」は、バックアップ時に連番が採番されます。"; } }
+            public static String LBL_RESTORE_SRC_DIR { get { return GarlariaConst.Lang == "English" ? "RestoreSrcDir" : "復元対象フォルダ"; } }
+            public static String LBL_RESTORE_DEST_DIR { get { return GarlariaConst.Lang == "English" ? "RestoreDestDir" : "復元先フォルダ"; } }
+            public static String BTN_LOAD { get { return GarlariaConst.Lang == "English" ? "Load" : "読込"; } }
+            public static String BTN_RESTORE { get { return GarlariaConst.Lang == "English" ? "Restore" : "復元"; } }
+            public static String TXT_RESTORE { get { return GarlariaConst.Lang == "English" ? "Restore" : "復元（リストア）"; } }
+            public static String MSG_HIDDEN_FILE { get { return GarlariaConst.Lang == "English" ? "Since there is a hidden attribute, it carries out the outside for processing." : "隠し属性があるため、処理対象外とします。"; } }
             /// <summary>
             /// Unlike the others, this is a writable static field, not a language-dependent
             /// property, so the file name stays the same in both languages and any code can

@@ -1,3 +1,5 @@
+using info.valdarix.MiroVel.data;
+
 namespace info.valdarix.MiroVel.forms
 {
   /// <summary>
@@ -21,7 +23,7 @@ namespace info.valdarix.MiroVel.forms
     /// </summary>
     /// <param name="dest"></param>
     /// <param name="file"></param>
-    public WorkInfo(string dest, info.valdarix.MiroVel.data.FileData file)
+    public WorkInfo(string dest, FileData file)
     {
       this.DestPath = dest;
       this.FileData = file;
@@ -41,9 +43,9 @@ namespace info.valdarix.MiroVel.forms
     /// <summary>
     /// FileData
     /// </summary>
-    private info.valdarix.MiroVel.data.FileData fileData;
+    private FileData fileData;
 
-    public info.valdarix.MiroVel.data.FileData FileData
+    public FileData FileData
     {
       get { return fileData; }
       set { fileData = value; }
