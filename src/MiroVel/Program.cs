@@ -24,19 +24,19 @@ namespace info.valdarix.MiroVel
 
                 // Any value other than exactly "English", including empty or null, selects
                 // Japanese.
-                if (GarlariaConfig.Lang == "English")
+                if (GarlariaConfig.Lang == GarlariaConst.LANG.ENG)
                 {
-                    GarlariaConst.Lang = "English";
+                    GarlariaConst.Lang = GarlariaConst.LANG.ENG;
                 }
                 else
                 {
-                    GarlariaConst.Lang = "Japanese";
+                    GarlariaConst.Lang = GarlariaConst.LANG.JPN;
                 }
 
-                MiroVel sak = new MiroVel();
+                MiroVel miroVel = new MiroVel();
 
                 string[] comArgs = System.Environment.GetCommandLineArgs();
-                List<string> Args = new List<string>();
+                List<string> args = new List<string>();
                 // Index 0 is the program path. "debug" in any case turns on IsDebug for this run,
                 // and every other argument is passed through in order.
                 for (int i = 1; i < comArgs.Length; i++)
@@ -50,23 +50,23 @@ namespace info.valdarix.MiroVel
                     }
                     else
                     {
-                        Args.Add(comArgs[i]);
+                        args.Add(comArgs[i]);
                     }
                 }
-                sak.Args = Args;
+                miroVel.Args = args;
 
                 // Must be called before the first window is created, so it runs before MainHost is
                 // constructed.
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                MainHost hst = new MainHost();
-                hst.Init(sak);
+                MainHost host = new MainHost();
+                host.Init(miroVel);
                 
-                sak.CreateMenu(GarlariaConfig.Lang);
-                sak.SetTopMenuItems();
+                miroVel.CreateMenu(GarlariaConfig.Lang);
+                miroVel.SetTopMenuItems();
 
-                Application.Run(hst);
+                Application.Run(host);
             }
             catch (Exception ex)
             {

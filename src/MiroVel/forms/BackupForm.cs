@@ -30,7 +30,7 @@ namespace info.valdarix.MiroVel.forms
         /// <summary>
         /// チェックボックス [ フルバックアップ ]チェック状態 チェック(True)
         /// </summary>
-        private Boolean fullBackupCheckd = false;
+        private Boolean fullBackupChecked = false;
 
         /// <summary>
         /// バックアップ処理中の状態
@@ -85,7 +85,7 @@ namespace info.valdarix.MiroVel.forms
         /// <param name="e">イベントデータ</param>
         private void chkFull_CheckedChanged(object sender, EventArgs e)
         {
-            this.fullBackupCheckd = chkFull.Checked;
+            this.fullBackupChecked = chkFull.Checked;
             // The shown folder name depends on the full flag, so it is rebuilt whenever the flag
             // changes.
             SetBackupDirName("xx");
@@ -110,7 +110,7 @@ namespace info.valdarix.MiroVel.forms
         {
             //ラベルへのバックアップ名の設定
             String sNo = string.Empty;
-            if (this.fullBackupCheckd)
+            if (this.fullBackupChecked)
             {
                 sNo = "Full_";
             }
@@ -229,13 +229,13 @@ namespace info.valdarix.MiroVel.forms
 
             // The flag starts from the check box on each click, so a first backup forced to be full
             // does not carry over, not even when its prompt was cancelled.
-            this.fullBackupCheckd = chkFull.Checked;
-            if (this.fullBackupCheckd == false)
+            this.fullBackupChecked = chkFull.Checked;
+            if (this.fullBackupChecked == false)
             {
                 //初回は強制全部
                 if (util.IsNew(backDir))
                 {
-                    this.fullBackupCheckd = true;
+                    this.fullBackupChecked = true;
                 }
             }
 
@@ -292,7 +292,7 @@ namespace info.valdarix.MiroVel.forms
                 bd.backDir = backDir;
                 bd.restoreSrc = restoreSrc;
                 bd.descDirName = descDirName;
-                bd.fullBackUp = this.fullBackupCheckd;
+                bd.fullBackUp = this.fullBackupChecked;
                 bd.isChkHidden = this.chkHidden.Checked;
 
                 // Value is reset before the range is set, and stays within 0..100 either way.
@@ -376,12 +376,12 @@ namespace info.valdarix.MiroVel.forms
             // 中断された場合
             else if (e.Cancelled)
             {
-                // The success message also shows when Backup ended without cancelling, whatever
-                // errorCounter was.
                 MessageBox.Show(GarlariaConst.MESSAGE.I0025);
             }
             else
             {
+                // The success message also shows when Backup ended without cancelling, whatever
+                // errorCounter was.
                 MessageBox.Show(GarlariaConst.MESSAGE.I0026);
                 
             }
@@ -425,7 +425,7 @@ namespace info.valdarix.MiroVel.forms
                 beforeFiles = util.GetBeforeFileInfoList(backDir);
             }
                 
-            List<FileData> list = new List<FileData>();
+            List<FileData> fileRecList = new List<FileData>();
 
             //バックアップ先フォルダを作成
             //バックアップはversionフォルダ配下にすべて生成するため。
@@ -438,7 +438,7 @@ namespace info.valdarix.MiroVel.forms
 
             foreach (var info in bkList)
             {
-                Boolean flag = false;
+                Boolean isProgressReport = false;
 
                 // Progress is taken from the count before this item, so it runs from 0 up to just
                 // below 100. For example, with 200 items the 101st item gives 100*100/200 = 50. An
@@ -450,7 +450,7 @@ namespace info.valdarix.MiroVel.forms
                 // thread from being flooded.
                 if (backupProgress + 5 < progress)
                 {
-                    flag = true;
+                    isProgressReport = true;
                     backupProgress = progress;
                 }
 
@@ -463,7 +463,7 @@ namespace info.valdarix.MiroVel.forms
                     e.Cancel = true;
                     // This sends the same list object that the worker keeps adding to. It is only
                     // sent here and at the end, when the worker has stopped adding.
-                    backgroundWorker1.ReportProgress(progress, (Object)msgList);
+                    backgroundWorker1.ReportProgress(progress, msgList);
                     return;
                 }
 
@@ -501,13 +501,13 @@ namespace info.valdarix.MiroVel.forms
                         msgList.Add("  [‐]" + info.ToStringForFileLog());
                     }
                     
-                    if (flag)
+                    if (isProgressReport)
                     {
                         backgroundWorker1.ReportProgress(progress);
                     }
                     // The earlier entry, not the fresh one, goes into the record. An unchanged
                     // file therefore keeps pointing at the data from the previous backup.
-                    list.Add(beforeFile);
+                    fileRecList.Add(beforeFile);
                     continue;
                 }
 
@@ -515,7 +515,7 @@ namespace info.valdarix.MiroVel.forms
                 {
                     //バックアップ元のパス配下で存在しないパスをバックアップ先にそのまま作成する。
                     //復旧は、バックアップ元と同様の構成をすればおとせる
-                    if (ff.CreateDir(info, restoreSrc) == 1)
+                    if (ff.CreateDir(info, restoreSrc) == FileManager.SUCCESS)
                     {
                         msgList.Add("[○]" + info.ToStringForDirLog());
                     }
@@ -524,7 +524,7 @@ namespace info.valdarix.MiroVel.forms
                 {
                     // A return of 1 means success. Anything else is logged with [×] and counted in
                     // errorCounter.
-                    if (ff.CopyFile(info, pathInfo, restoreSrc) == 1)
+                    if (ff.CopyFile(info, pathInfo, restoreSrc) == FileManager.SUCCESS)
                     {
                         msgList.Add("  [○]" + info.ToStringForFileLog());
                     }
@@ -534,22 +534,22 @@ namespace info.valdarix.MiroVel.forms
                         errorCounter++;
                     }
                 }
-                if (flag)
+                if (isProgressReport)
                 {
                     backgroundWorker1.ReportProgress(progress);
                 }
-                list.Add(info);
+                fileRecList.Add(info);
             }
 
             //全量をバージョンファイルに格納版
-            ff.CreateFileRec(list, restoreSrc);
+            ff.CreateFileRec(fileRecList, restoreSrc);
 
             msgList.Add(GarlariaConst.MESSAGE.I0029);
             // The total is every item found, including skipped ones and directories, next to the
             // copy failures.
             msgList.Add(String.Format(GarlariaConst.MESSAGE.I0030, bkList.Count, errorCounter));
 
-            backgroundWorker1.ReportProgress(100, (Object)msgList);
+            backgroundWorker1.ReportProgress(100, msgList);
         }
 
 
@@ -707,7 +707,7 @@ namespace info.valdarix.MiroVel.forms
             this.backuping = false;
             // A first backup is forced to be full for that run only; the next one follows the
             // check box again.
-            this.fullBackupCheckd = chkFull.Checked;
+            this.fullBackupChecked = chkFull.Checked;
             btnBackUp.Text = MiroVelConst.TEXT.BTN_BACKUP;
 
             btnSourceDir.Enabled = true;

@@ -310,7 +310,7 @@ namespace info.valdarix.MiroVel.forms
                 RestoreFileInfo restoreFileInfo = this.getFileData(backupfileList.ToList(), restorefileList, fd.FileName, true);
                 // The child path is built from the entry's PathName, which for a backup row is the
                 // path it was looked up under, so the recursion goes down one level per folder.
-                string restorePath2 = Path.Combine(fd.PathName, fd.FileName);
+                string childPath = Path.Combine(fd.PathName, fd.FileName);
                 TreeNodeEx currentNode = new TreeNodeEx(fd.FileName, restoreFileInfo);
                 currentNode.ImageIndex = 0;
                 currentNode.SelectedImageIndex = 0;
@@ -324,7 +324,7 @@ namespace info.valdarix.MiroVel.forms
 
                 // A folder found only locally is searched as well. A missing directory yields an
                 // empty local list instead of an exception.
-                this.getNode(tNodeEx, currentNode, restorePath2, destDir, chkChangedUpd);
+                this.getNode(tNodeEx, currentNode, childPath, destDir, chkChangedUpd);
             }
 
             //記録ファイル情報

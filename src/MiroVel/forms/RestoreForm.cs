@@ -288,7 +288,7 @@ namespace info.valdarix.MiroVel.forms
                 {
                     msgList.Add(GarlariaConst.MESSAGE.I0028);
                     e.Cancel = true;
-                    backgroundWorker1.ReportProgress(progress, (Object)msgList);
+                    backgroundWorker1.ReportProgress(progress, msgList);
                     return;
                 }
 
@@ -329,7 +329,7 @@ namespace info.valdarix.MiroVel.forms
             }
 
             msgList.Add(String.Format(GarlariaConst.MESSAGE.I0033, restoreCounter, errorCounter));
-            backgroundWorker1.ReportProgress(100, (Object)msgList);
+            backgroundWorker1.ReportProgress(100, msgList);
         }
 
         /// <summary>
