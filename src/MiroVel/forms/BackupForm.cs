@@ -724,7 +724,7 @@ namespace info.valdarix.MiroVel.forms
         /// </summary>
         /// <param name="val">入力文字列</param>
         /// <returns>判定結果</returns>
-        internal static Boolean IsEmpty(String val)
+        private Boolean IsEmpty(String val)
         {
             // Whitespace-only text counts as empty.
             return (String.IsNullOrEmpty(val) || val.Trim().Length == 0) ? true : false;

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using info.valdarix.MiroVel.api;
 using info.valdarix.MiroVel.data;
+using info.valdarix.Common.api;
 using info.valdarix.Common.UI.Base;
 using info.valdarix.Common.data;
 
@@ -38,7 +39,7 @@ namespace info.valdarix.MiroVel.forms
 
             setComboBoxData();
 
-            // Drops and empty inputs follow the same rules as in BackupForm.
+            // Drops follow the same rule as in BackupForm.
             txtSourceDir.AllowDrop = true;
             txtSourceDir.DragEnter += BackupForm.txtDir_DragEnter;
             txtSourceDir.DragDrop += srcDir_DragDrop;
@@ -59,7 +60,7 @@ namespace info.valdarix.MiroVel.forms
         /// <returns>記録の一覧（エラーの場合はnull）</returns>
         private List<FileData> LoadRestoreFiles()
         {
-            if (BackupForm.IsEmpty(txtSourceDir.Text))
+            if (GarlariaUtil.IsNullOrWhiteSpace(txtSourceDir.Text))
             {
                 MessageBox.Show(GarlariaConst.MESSAGE.E0031);
                 return null;
@@ -130,7 +131,7 @@ namespace info.valdarix.MiroVel.forms
             {
                 return;
             }
-            if (BackupForm.IsEmpty(txtDestDir.Text))
+            if (GarlariaUtil.IsNullOrWhiteSpace(txtDestDir.Text))
             {
                 MessageBox.Show(GarlariaConst.MESSAGE.E0035);
                 return;
